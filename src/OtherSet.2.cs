@@ -6,7 +6,6 @@ namespace R2000Demo
 {
     public partial class OtherSet : Form
     {
-        private IContainer components = null;
         /// <summary>
         /// This reader is used for the CH912x commands. The USR path sends frames through delay
         /// instead.

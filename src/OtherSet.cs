@@ -1,5 +1,3 @@
-using R2000SDK;
-using R2000_UI.define;
 using System;
 using System.Windows.Forms;
 

@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Builds the program, the reader stand-in and the tests, and runs the tests under Mono and Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")"
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v xauth >/dev/null; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete xvfb xauth >/dev/null
+fi
+dotnet build tests/R2000Demo.Tests.csproj -nologo -v q
+out=tests/bin/Debug/net48
+# The runner goes beside the tests, so Application.StartupPath holds the log folders.
+cp ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$out"/
+mkdir -p "$out/log" "$out/results"
+cd "$out"
+MONO_IOMAP=all xvfb-run -a mono xunit.console.exe R2000Demo.Tests.dll -noappdomain "$@"
