@@ -37,6 +37,12 @@ namespace R2000Demo.Tests
             t.IsBackground = true;
             t.Start();
             ready.WaitOne();
+            // Ends the message loop before the runner exits, rather than aborting it mid-paint.
+            AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+            {
+                c.BeginInvoke((MethodInvoker)Application.ExitThread);
+                t.Join(2000);
+            };
             return c;
         }
 
