@@ -503,7 +503,7 @@ namespace R2000Demo
                 return DeviceID;
             }
             //???????????
-            DeviceID = ((reBuff[5] << 24) + (reBuff[6] << 16) + (reBuff[7] << 8) + reBuff[8]).ToString("D8");
+            DeviceID = (((uint)reBuff[5] << 24) + ((uint)reBuff[6] << 16) + ((uint)reBuff[7] << 8) + reBuff[8]).ToString("D8");
             return DeviceID;
         }//???????
 
