@@ -253,13 +253,13 @@ namespace R2000Demo
             // int.Parse throws FormatException on empty or non-numeric text. No request is sent in
             // that case.
             int num = int.Parse(tB_Wie26HID.Text);
-            // The cast keeps only the low 8 bits, so 300 is sent as 44 and -1 as 255.
-            frame_buff[index++] = (byte)num;
+            // The number - 1 is sent (positions count from 1); the cast keeps the low 8 bits: 0 goes as 255.
+            frame_buff[index++] = (byte)(num - 1);
             num = int.Parse(tB_Wie26PID1.Text);
-            frame_buff[index++] = (byte)num;
+            frame_buff[index++] = (byte)(num - 1);
 
             num = int.Parse(tB_Wie26PID2.Text);
-            frame_buff[index++] = (byte)num;
+            frame_buff[index++] = (byte)(num - 1);
 
             // Three zero bytes pad the frame to the fixed 8-byte length.
             frame_buff[index++] = 0;
@@ -326,7 +326,7 @@ namespace R2000Demo
                 else
                 {
                     // Each displayed value is the received byte plus 1. A byte of 0 shows as "1"
-                    // and 255 shows as "256". The set handler sends the typed number unchanged.
+                    // and 255 shows as "256". The set handler sends the typed number - 1.
                     tB_Wie26HID.Text = (message[7] + 1).ToString();
                     tB_Wie26PID1.Text = (message[8] + 1).ToString();
                     tB_Wie26PID2.Text = (message[9] + 1).ToString();
@@ -351,19 +351,19 @@ namespace R2000Demo
                 frame_buff[index++] = 1;
             else
                 frame_buff[index++] = 0;
-            // Each field goes through int.Parse and a byte cast. Non-numeric text throws before
-            // sending, and values over 255 keep only their low 8 bits.
+            // Each field goes through int.Parse, - 1 (the positions count from 1) and a byte cast.
+            // Non-numeric text throws before sending, and the cast keeps only the low 8 bits.
             int num = int.Parse(tB_Wie34HID1.Text);
-            frame_buff[index++] = (byte)num;
+            frame_buff[index++] = (byte)(num - 1);
 
             num = int.Parse(tB_Wie34HID2.Text);
-            frame_buff[index++] = (byte)num;
+            frame_buff[index++] = (byte)(num - 1);
 
             num = int.Parse(tB_Wie34PID1.Text);
-            frame_buff[index++] = (byte)num;
+            frame_buff[index++] = (byte)(num - 1);
 
             num = int.Parse(tB_Wie34PID2.Text);
-            frame_buff[index++] = (byte)num;
+            frame_buff[index++] = (byte)(num - 1);
 
             // Two zero bytes pad the frame to 8 bytes.
             frame_buff[index++] = 0;
