@@ -42,6 +42,7 @@ namespace R2000Demo.Tests
             return Ui.Run(() => ((ComboBox)C(f, combo)).SelectedIndex);
         }
 
+        // Sets combo indexes and check boxes by name: "cB_X", 1, "cB_Y", true, ...
         private static void Pick(OtherSet f, params object[] pairs)
         {
             Ui.Run(() =>
