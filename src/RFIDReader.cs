@@ -4640,7 +4640,7 @@ namespace R2000Demo
             }
             if (reBuff[0] != 0xaa || reBuff[4] != (cmd + 1) || reBuff[6] != 0x01)
             {
-                errorflag = reBuff[6];
+                errorflag = reBuff[7];
                 return ret;
             }
 
@@ -4766,7 +4766,7 @@ namespace R2000Demo
                 ret = 0;
                 return ret;
             }
-            value = reBuff[8 + 0x00] * 0x100 + reBuff[9 + 0x00];
+            value = (short)(reBuff[8 + 0x00] * 0x100 + reBuff[9 + 0x00]);
             ret = 1;
             return ret;
         }//FM13DT160GetRealTimeInfo()   75?		FM13DT160????
@@ -5326,7 +5326,7 @@ namespace R2000Demo
                         record = "Temperature";
                         record = record + ",";
                         float tempValue = 0;
-                        tempValue = (float)(g_InvRevbuf[6] * 0x100) + g_InvRevbuf[7];
+                        tempValue = (short)(g_InvRevbuf[6] * 0x100 + g_InvRevbuf[7]);
                         tempValue = (float)(tempValue / 100);
                         record = record + tempValue.ToString();
                     }
