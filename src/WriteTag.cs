@@ -153,6 +153,7 @@ namespace R2000Demo
             this.textBox4.Size = new System.Drawing.Size(79, 21);
             this.textBox4.TabIndex = 6;
             this.textBox4.Text = "E20520";
+            this.textBox4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox4_KeyPress);
             // 
             // textBox5
             // 
@@ -162,6 +163,7 @@ namespace R2000Demo
             this.textBox5.Size = new System.Drawing.Size(42, 21);
             this.textBox5.TabIndex = 5;
             this.textBox5.Text="1";
+            this.textBox5.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox5_KeyPress);
             // 
             // label30
             // 
@@ -374,11 +376,10 @@ namespace R2000Demo
             if (1 == inventoryOnce(ref pc, epc))
             {
                 // The top five bits of the PC word give the EPC length in 16-bit words, so
-                // shifting right by 11 leaves that word count; each word is two bytes, hence pc *
-                // 2 hex pairs. For example, PC 0x3000 gives 6 words, which is 12 bytes or 24 hex
-                // digits.
-                pc = (ushort)(pc >> 11);
-                for (int i = 0; i < pc * 2; i++)
+                // shifting right by 11 leaves that word count; each word is two bytes, hence
+                // (pc >> 11) * 2 hex pairs. For example, PC 0x3000 gives 6 words, which is 12 bytes
+                // or 24 hex digits. pc itself stays whole for ConvertToBytes.
+                for (int i = 0; i < (pc >> 11) * 2; i++)
                 {
                     card_id += epc[i].ToString("X2");
                 }
@@ -627,7 +628,7 @@ namespace R2000Demo
                     epcID[i - 1] = (Byte)(value);
                     epcID[i - 2] = (Byte)(value >> 8);
                     epcID[i - 3] = (Byte)(value >> 16);
-                    epcID[i - 4] = (Byte)((value >> 24) & 0x0F);
+                    epcID[i - 4] |= (Byte)((value >> 24) & 0x0F);
 
                 }
                 else if (dataLength == 6)
@@ -918,13 +919,36 @@ namespace R2000Demo
 
                         return;
                     }
+                    else if (epcLength < (UInt16)(textBox4.TextLength + 2))
+                    {
+                        MessageBox.Show("ID长度不能小于前缀+2", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                        return;
+                    }
                     epcLength = (UInt16)(((epcLength + 3) / 4) * 4);
                     textBox3.Text = epcLength.ToString();
-                    // This branch always parses the start value as decimal, even when Hex is
-                    // checked.
-                    startepcID = UInt32.Parse(textBox1.Text);
+                    try
+                    {
+                        if (!cB_HexFlag.Checked)
+                        {
+                            startepcID = UInt32.Parse(textBox1.Text);       //可能出现的异常
+                        }
+                        else
+                        {
+                            startepcID = UInt32.Parse(textBox1.Text, System.Globalization.NumberStyles.AllowHexSpecifier);       //可能出现的异常
+                        }
+                    }
+                    catch (Exception ex)                            //捕捉异常
+                    {
+                        string a = ex.Message;
+                        a += "输入格式有误";
+                        MessageBox.Show(a, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+                        return;
+                    }
                     g_nowepcID = startepcID;
                     g_lastEPCID = "";
+                    label_WriteSucCnt.Text = "0";
 
                     g_step = UInt32.Parse(textBox5.Text);
                     bt_autowrite.Text = "Stop";
@@ -1010,8 +1034,7 @@ namespace R2000Demo
             //读取编号
             if (1 == inventoryOnce(ref pc, epc))
             {
-                pc = (ushort)(pc >> 11);
-                for (int i = 0; i < pc * 2; i++)
+                for (int i = 0; i < (pc >> 11) * 2; i++)
                 {
                     card_id += epc[i].ToString("X2");
                 }
