@@ -69,7 +69,7 @@ namespace ReaderStub
         private void Rounds(int run, int times)
         {
             byte reply = (byte)ReaderCommand.Enum_Command.E_ContinueInventory + 1;
-            for (int i = 0; i < times && run == inventoryRun && running; i++)
+            for (int i = 0; i < times && run == inventoryRun && running && client != null; i++)
             {
                 List<byte[]> frames;
                 lock (this) frames = Field().Where(t => t.Uid == null).Select(TagFrame).ToList();
