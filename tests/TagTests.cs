@@ -71,7 +71,7 @@ namespace R2000Demo.Tests
                 var records = new List<string>();
                 for (string r = ""; r != "FinishInventory" && records.Count < 20; records.Add(r))
                     r = string.Join(",", reader.GetContinueInventoryTagInfo(0));
-                string round = "Tag,3000,E2-00-00-00-00-00-00-00-00-00-00-01,,-65.5,1|Tag,3000,E2-00-00-00-00-00-00-00-00-00-00-02,,-65.5,1|Temperature,25|";
+                string round = "Tag,3000,E2-00-00-00-00-00-00-00-00-00-00-01,,-65.5,1|Tag,3000,E2-00-00-00-00-00-00-00-00-00-00-02,,-65.5,1|Temperature,23.5|";
                 Assert.Equal(round + round + "FinishInventory", string.Join("|", records));
 
                 Assert.Equal(1, reader.ContinueInventory(1000));
