@@ -664,7 +664,6 @@ namespace R2000Demo
             // must match the codes the reader expects.
             Byte Baudrate = 0;
             RFIDReader r2k = new RFIDReader();
-            label1.Text = "";     //复位工作状态指示栏
             Baudrate = (Byte)(cbB_Baud.SelectedIndex);  //获取波特率
             Int32 nRet = r2k.SetSerialBaudrate(Baudrate);         //波特率设置
             // The reader only switches speed after a restart, so the user is told to restart

@@ -40,6 +40,7 @@ namespace R2000Demo
                         MessageBox.Show("Input Mode error", "Error",
                             MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
+                    return;
                 }
                 else
                 {
@@ -263,10 +264,10 @@ namespace R2000Demo
                     case 1:
                         cB_IPMode.SelectedIndex = 1;
                         break;
-                    // An unknown mode value clears the selection of cB_NetMode, and the address
+                    // An unknown mode value clears the selection of cB_IPMode, and the address
                     // fields are left unchanged.
                     default:
-                        cB_NetMode.SelectedIndex = -1;
+                        cB_IPMode.SelectedIndex = -1;
                         break;
                 }
                 ReaderParams.InformationShow(1);

@@ -191,9 +191,8 @@ namespace R2000Demo
                 case 1: data_in[i++] = 0x00; data_in[i++] = 0x01; break;
                 case 2: data_in[i++] = 0x01; data_in[i++] = 0x00; break;
                 case 3: data_in[i++] = 0x01; data_in[i++] = 0x01; break;
-                // Any other index only shows the failure message and still goes on, so the port
-                // and address then sit one and two bytes earlier in the frame.
-                default: ReaderParams.InformationShow(0); break;
+                // Any other index shows the failure message and sends nothing more.
+                default: ReaderParams.InformationShow(0); return;
 
             }
             // The port is sent high byte first. 8080 is 0x1F90, so the bytes are 0x1F then 0x90.
