@@ -94,7 +94,7 @@ namespace R2000Demo.Tests
                 Assert.Equal("2271560481", r.GetDeviceID());
                 Ok(r.GetTemperature(ref temperature), r.GetRevPower(ref revPower), r.GetEnvironmentRSSI(ref rssi),
                     r.GetBODStatus(ref bod), r.GetPortCheckResult(ref ports));
-                Assert.Equal(23.5f, temperature);
+                Assert.Equal(-12.5f, temperature);
                 Assert.Equal(-3, revPower);
                 Assert.Equal(-90.5f, rssi);
                 Assert.Equal(1, bod);

@@ -71,7 +71,7 @@ namespace R2000Demo.Tests
                 var records = new List<string>();
                 for (string r = ""; r != "FinishInventory" && records.Count < 20; records.Add(r))
                     r = string.Join(",", reader.GetContinueInventoryTagInfo(0));
-                string round = "Tag,3000,E2-00-00-00-00-00-00-00-00-00-00-01,,-65.5,1|Tag,3000,E2-00-00-00-00-00-00-00-00-00-00-02,,-65.5,1|Temperature,23.5|";
+                string round = "Tag,3000,E2-00-00-00-00-00-00-00-00-00-00-01,,-65.5,1|Tag,3000,E2-00-00-00-00-00-00-00-00-00-00-02,,-65.5,1|Temperature,-12.5|";
                 Assert.Equal(round + round + "FinishInventory", string.Join("|", records));
 
                 Assert.Equal(1, reader.ContinueInventory(1000));
@@ -81,6 +81,13 @@ namespace R2000Demo.Tests
                 Assert.StartsWith("3000", Inventory()); // takes in what is waiting
                 Thread.Sleep(200);
                 Assert.False(ReaderParams.nsStream.DataAvailable);
+
+                // With the TID asked for and the frequency included, a record carries both.
+                Assert.Equal(1, reader.SetEPCAndAdditionalMemoryData(1, 0, 0, 0));
+                Assert.Equal(1, reader.SetIncludeOrNotFrequencyInformation(1));
+                Assert.Equal(1, reader.ContinueInventory(1));
+                Assert.Equal("Tag,3000,E2-00-00-00-00-00-00-00-00-00-00-01,E2-00-34-12-01-23-45-67-89-01-AB-CD,-65.5,1,920625",
+                    string.Join(",", reader.GetContinueInventoryTagInfo(1)));
             }
         }
 

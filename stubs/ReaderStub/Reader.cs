@@ -11,7 +11,7 @@ namespace ReaderStub
         private static readonly byte[] HardWareVersion = { 1, 2, 3 };
         private static readonly byte[] FirmWareVersion = { 2, 1, 7 };
         private static readonly byte[] DeviceID = { 0x87, 0x65, 0x43, 0x21 };
-        private const short ReaderTemperature = 2350;   // hundredths of °C
+        private const short ReaderTemperature = -1250;  // hundredths of °C
         private const ushort RevPowerAdc = 0x0C00;      // -3 in RFIDReader's RxAdcTable
         private const short EnvironmentRSSI = -905;     // tenths of dBm
         private const byte BODStatus = 0x03;            // read as 1
