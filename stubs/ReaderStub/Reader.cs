@@ -1,3 +1,4 @@
+// Part of the stand-in for the UHF RFID reader device (see ReaderStub.cs).
 using System;
 using System.Linq;
 using R2000Demo;
@@ -24,9 +25,9 @@ namespace ReaderStub
                 case ReaderCommand.Enum_Command.E_GetHardWareVersion: Reply(cmd, HardWareVersion); break;
                 case ReaderCommand.Enum_Command.E_GetFirmWareVersion: Reply(cmd, FirmWareVersion); break;
                 case ReaderCommand.Enum_Command.E_GetDeviceID: Reply(cmd, DeviceID); break;
-                case ReaderCommand.Enum_Command.E_GetTemperature: Reply(cmd, Cat(1, HighLow(ReaderTemperature))); break;
-                case ReaderCommand.Enum_Command.E_GetRevPower: Reply(cmd, Cat(1, HighLow(RevPowerAdc))); break;
-                case ReaderCommand.Enum_Command.E_GetEnvironmentRSSI: Reply(cmd, Cat(1, HighLow(EnvironmentRSSI))); break;
+                case ReaderCommand.Enum_Command.E_GetTemperature: Reply(cmd, Cat(1, BigEndian(ReaderTemperature, 2))); break;
+                case ReaderCommand.Enum_Command.E_GetRevPower: Reply(cmd, Cat(1, BigEndian(RevPowerAdc, 2))); break;
+                case ReaderCommand.Enum_Command.E_GetEnvironmentRSSI: Reply(cmd, Cat(1, BigEndian(EnvironmentRSSI, 2))); break;
                 case ReaderCommand.Enum_Command.E_PortCheck: Reply(cmd, Cat(1, BitConverter.GetBytes(PortCheckResult).Reverse().ToArray())); break;
 
                 case ReaderCommand.Enum_Command.E_SetHeartbeatsw: PutAndAck(cmd, "Heartbeatsw", Slice(p, 1, 1)); break;
@@ -131,12 +132,6 @@ namespace ReaderStub
         private byte[] StoredRecords(string key)
         {
             return Enumerable.Range(0, 256).SelectMany(i => Get(key + i)).ToArray();
-        }
-
-        /// <summary>Two bytes, high first.</summary>
-        private static byte[] HighLow(int v)
-        {
-            return new byte[] { (byte)(v >> 8), (byte)v };
         }
 
         private static byte[] Slice(byte[] p, int from, int count)

@@ -1,3 +1,4 @@
+// Part of the stand-in for the UHF RFID reader device (see ReaderStub.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
