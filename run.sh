@@ -3,7 +3,7 @@
 # of stubs/tags.txt, then the program under Mono; the stand-in stops when the program closes.
 set -euo pipefail
 cd "$(dirname "$0")"
-if ! command -v mono >/dev/null || { [ -z "${DISPLAY:-}" ] && ! command -v xvfb-run >/dev/null; }; then
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v xauth >/dev/null; then
     apt-get update -qq
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete xvfb xauth >/dev/null
 fi
