@@ -823,8 +823,8 @@ namespace R2000Demo
             }
 
             p_StartAddress = ushort.Parse(this.tB_WriteSa.Text, System.Globalization.NumberStyles.HexNumber);
-            // A write always covers exactly four bytes, one 32-bit word.
-            p_Len = 4;
+            // A write always covers four bytes, two 16-bit words; p_Len counts words.
+            p_Len = 2;
 
 
             // The hex word is stored big-endian, so "12345678" is written as 12 34 56 78.

@@ -407,6 +407,7 @@ namespace R2000Demo
 
                 //读标签验证
                 card_id = "";
+                Array.Clear(epc, 0, epc.Length);
                 if (1 == inventoryOnce(ref pc, epc))
                 {
                     // IsByteEquals lines epcID up two bytes further on than epc, because epcID
@@ -1054,6 +1055,7 @@ namespace R2000Demo
 
                 //读标签验证
                 card_id = "";
+                Array.Clear(epc, 0, epc.Length);
                 if (1 == inventoryOnce(ref pc, epc))
                 {
                     if (IsByteEquals(epcID, epc))

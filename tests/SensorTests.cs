@@ -61,11 +61,15 @@ namespace R2000Demo.Tests
             {
                 var w = rig.Open<FM13DT160>("bt_FM13DT160");
                 Type(w, "tB_WriteSa", "1004");
+                Type(w, "tB_WriteData", "CAFEBABE");
+                Assert.Equal(new[] { "操作成功, " }, Press(w, "bt_WriteMemory"));
+                // A write beside it leaves it as it is.
+                Type(w, "tB_WriteSa", "1000");
                 Type(w, "tB_WriteData", "12345678");
                 Assert.Equal(new[] { "操作成功, " }, Press(w, "bt_WriteMemory"));
                 Type(w, "tB_RWLen", "8");
                 Ui.Run(() => Ui.Field<CheckBox>(w, "cB_tempFlag").Checked = false);
-                Assert.Equal(new[] { "操作成功, ", "addr=1000: 00 00 00 00 ", "addr=1004: 12 34 56 78 " }, Press(w, "bt_ReadMemory"));
+                Assert.Equal(new[] { "操作成功, ", "addr=1000: 12 34 56 78 ", "addr=1004: CA FE BA BE " }, Press(w, "bt_ReadMemory"));
             }
         }
 

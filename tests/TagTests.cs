@@ -49,6 +49,16 @@ namespace R2000Demo.Tests
             Assert.True(done());
         }
 
+        // ContinueInventory's records, joined by "|", up to FinishInventory.
+        private static string Rounds(RFIDReader reader, int times)
+        {
+            Assert.Equal(1, reader.ContinueInventory(times));
+            var records = new List<string>();
+            for (string r = ""; r != "FinishInventory" && records.Count < 20; records.Add(r))
+                r = string.Join(",", reader.GetContinueInventoryTagInfo(0));
+            return string.Join("|", records);
+        }
+
         [Fact]
         public void SingleInventoryAnswersWithTheFirstTagTheSelectMaskMatches()
         {
@@ -67,12 +77,13 @@ namespace R2000Demo.Tests
             using (new Rig(Tag1 + Tag2))
             {
                 var reader = new RFIDReader();
-                Assert.Equal(1, reader.ContinueInventory(2));
-                var records = new List<string>();
-                for (string r = ""; r != "FinishInventory" && records.Count < 20; records.Add(r))
-                    r = string.Join(",", reader.GetContinueInventoryTagInfo(0));
                 string round = "Tag,3000,E2-00-00-00-00-00-00-00-00-00-00-01,,-65.5,1|Tag,3000,E2-00-00-00-00-00-00-00-00-00-00-02,,-65.5,1|Temperature,-12.5|";
-                Assert.Equal(round + round + "FinishInventory", string.Join("|", records));
+                Assert.Equal(round + round + "FinishInventory", Rounds(reader, 2));
+
+                // The select mask holds in every round: only the second tag is reported.
+                Assert.Equal(1, reader.SetSelectMaskRule(1, 32 + 88, 8, new byte[] { 0x02 }, 0));
+                Assert.Equal(round.Substring(round.IndexOf("|") + 1) + "FinishInventory", Rounds(reader, 1));
+                Assert.Equal(1, reader.SetSelectMaskRule(1, 0, 0, NoMask, 0));
 
                 Assert.Equal(1, reader.ContinueInventory(1000));
                 Assert.Equal("Tag", reader.GetContinueInventoryTagInfo(0)[0]);
@@ -132,6 +143,11 @@ namespace R2000Demo.Tests
                 File.WriteAllText(rig.TagsFile, "");
                 Assert.Empty(Ui.Boxes(() => Ui.Click(w, "bt_manualwrite")));
                 Assert.Equal("Failed!", Text(w, "label35"));
+
+                // A longer EPC written shorter is still verified.
+                File.WriteAllText(rig.TagsFile, "FEDCBA9876543210FEDCBA9876543210 - - 00000000 00000000\n");
+                Assert.Empty(Ui.Boxes(() => Ui.Click(w, "bt_manualwrite")));
+                Assert.Equal("读取校验：E20520000000000000000001", Text(w, "label35"));
             }
         }
 

@@ -66,14 +66,15 @@ namespace ReaderStub
             return f.ToArray();
         }
 
-        // Each round: every tag in the field, then the reader's temperature; the finish frame at the end.
+        // Each round: every tag in the field that the select mask matches, then the reader's
+        // temperature; the finish frame at the end.
         private void Rounds(int run, int times)
         {
             byte reply = (byte)ReaderCommand.Enum_Command.E_ContinueInventory + 1;
             for (int i = 0; i < times && run == inventoryRun && running && client != null; i++)
             {
                 List<byte[]> frames;
-                lock (this) frames = Field().Where(t => t.Uid == null).Select(TagFrame).ToList();
+                lock (this) frames = Picks(Get("SelectMaskRule", 0, 0, 0, 0, 0), 0).Select(TagFrame).ToList();
                 foreach (byte[] f in frames) Send(reply, f);
                 Send(0x35, Cat(1, BigEndian(ReaderTemperature, 2)));
                 Thread.Sleep(RoundPause);
