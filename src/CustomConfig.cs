@@ -227,6 +227,8 @@ namespace R2000Demo
             {
                 Textadd(lines[i].ToString());
                 string str = lines[i].ToString();
+                if (str.Trim().Length == 0)
+                    continue;                                    //空行跳过
                 byte cmd = ParseCMD(str);                        //解析命令
                 ret = SetAndCheck(cmd, str);        //设置并校验，并把解析完成后的内容打印
 
@@ -336,9 +338,8 @@ namespace R2000Demo
                 foreach (string i in str)
                 {
                     // Frequencies are given with decimals and stored times 1000. 920.625 becomes
-                    // 920625. float precision can shift the last digit, so the readback must come
-                    // back identical.
-                    freq[cnt++] = (uint)(float.Parse(i) * 1000);
+                    // 920625. The product is rounded, since float cannot hold every tenth exactly.
+                    freq[cnt++] = (uint)Math.Round(float.Parse(i) * 1000);
                 }
             }
             catch
@@ -994,8 +995,7 @@ namespace R2000Demo
             {
                 // The value is the text after the first "{" with its last character dropped.
                 // "功率设置:{30,30}" gives "30,30". If a line has no "{", IndexOf returns -1 and the
-                // whole line is kept. If the text is empty, Substring throws and the catch
-                // swallows it.
+                // whole line is kept. If the text is empty, Substring throws and the line fails.
                 string str = value.Substring(value.IndexOf("{") + 1);
                 str = str.Substring(0, str.Length - 1);
                 switch (cmd)
@@ -1056,23 +1056,23 @@ namespace R2000Demo
                             return ret;
                         break;
                     default:
-                        break;
+                        return ret;
                 }
             }
             catch
             {
+                return ret;
             }
 
-            // Any exception, and any command byte of 0 from an unrecognised label, ends up here as
-            // success, with ret set to 1. Only an explicit non-1 result from a handler stops the
-            // run.
+            // Only a handler that returned 1 gets here. An exception, and a command byte of 0 from
+            // an unrecognised label, fail the line.
             ret = 1;
             return ret;
         }
 
         /// <summary>
         /// Maps the label before the first ":" to a command byte. An unknown label or a line with
-        /// no ":" yields 0, which SetAndCheck skips silently. Blank lines also yield 0.
+        /// no ":" yields 0, which SetAndCheck fails. The caller skips blank lines.
         /// </summary>
         private byte ParseCMD(string value)
         {

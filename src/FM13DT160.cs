@@ -38,8 +38,8 @@ namespace R2000Demo
             this.rTB_Info.ScrollToCaret();
             this.rTB_Info.SelectionColor = clr;
 
-            // "hh" is the 12-hour clock, so morning and afternoon times look the same in the log.
-            string strdatetime = System.DateTime.Now.ToString("yyyy-MM-dd hh-mm-ss:fff");
+            // "HH" is the 24-hour clock, so afternoon times do not read as morning ones.
+            string strdatetime = System.DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss:fff");
             this.rTB_Info.AppendText(strdatetime + "\t" + str + "\r\n");
         }
 

@@ -829,9 +829,13 @@ namespace R2000Demo
             {
                 u8SendData[u16Length++] = 0x0C;
 
-                // UInt32.Parse throws on text that is empty or not a number, because the combo box
-                // is editable and nothing is checked first.
-                Baud = UInt32.Parse(cB_Netbaud.Text);
+                // The combo box is editable, so text that is empty or not a number shows the
+                // failure box and sends nothing.
+                if (!UInt32.TryParse(cB_Netbaud.Text, out Baud))
+                {
+                    ReaderParams.InformationShow(0);
+                    return;
+                }
                 // The USR module takes the baud rate big-endian. For example, 115200 is sent as 00
                 // 01 C2 00.
                 u8SendData[u16Length++] = (Byte)(Baud >> 24);
@@ -881,7 +885,11 @@ namespace R2000Demo
 
                 w_data = new Byte[4];
                 r_data = new Byte[100];
-                Baud = UInt32.Parse(cB_Netbaud.Text);
+                if (!UInt32.TryParse(cB_Netbaud.Text, out Baud))
+                {
+                    ReaderParams.InformationShow(0);
+                    return;
+                }
 
                 u16Length = 0;
                 // The CH912x takes the baud rate little-endian. For example, 115200 is sent as 00

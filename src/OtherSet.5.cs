@@ -1169,8 +1169,10 @@ namespace R2000Demo
                     ReaderParams.InformationTimeout();
                 else
                     ReaderParams.InformationShow(0);
-                // Only a failure stops timer2 here. On success the bar keeps running to 150.
+                // Only a failure stops timer2 here, and frees the start button. On success the bar
+                // keeps running to 150.
                 timer2.Enabled = false;
+                bt_StartCfg4G.Enabled = true;
                 return;
             }
             else
@@ -1183,7 +1185,7 @@ namespace R2000Demo
             pB_Cfg4Gprocess.Value = 0;
             pB_Cfg4Gprocess.Minimum = 0;
             // The bar runs to 150 ticks. The start button stays disabled until timer2_Tick sees
-            // the bar full.
+            // the bar full, or the start fails.
             pB_Cfg4Gprocess.Maximum = 150;
             bt_StartCfg4G.Enabled = false;
             timer2.Enabled = true;
@@ -1198,7 +1200,7 @@ namespace R2000Demo
             }
             else
             {
-                // The start button is re-enabled only here, when the bar reaches Maximum.
+                // The start button is re-enabled here, when the bar reaches Maximum.
                 timer2.Enabled = false;
                 bt_StartCfg4G.Enabled = true;
             }

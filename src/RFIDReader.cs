@@ -121,7 +121,7 @@ namespace R2000Demo
                     RFIDReader.comm.Write(RFIDReader.SendBuf, 0, (len + 8));
                     if (ReaderParams.g_isLogEnable)
                     {
-                        File.AppendAllText(Application.StartupPath + "\\results\\" + filename, DateTime.Now.ToString("yyyy-MM-dd hh-mm-ss:fff") + "\r\nSend\r\n" + BytesToString(RFIDReader.SendBuf, len + 8) + "\r\n");
+                        File.AppendAllText(Application.StartupPath + "\\results\\" + filename, DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss:fff") + "\r\nSend\r\n" + BytesToString(RFIDReader.SendBuf, len + 8) + "\r\n");
                     }
                 }
                 else
@@ -170,7 +170,7 @@ namespace R2000Demo
                     RFIDReader.comm.Write(RFIDReader.SendBuf, 0, (len + 8));
                     if (ReaderParams.g_isLogEnable)
                     {
-                        File.AppendAllText(Application.StartupPath + "\\log\\" + filename, DateTime.Now.ToString("yyyy-MM-dd hh-mm-ss:fff") + "\t\t\tSend:\t\t" + BytesToString(RFIDReader.SendBuf, len + 8));
+                        File.AppendAllText(Application.StartupPath + "\\log\\" + filename, DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss:fff") + "\t\t\tSend:\t\t" + BytesToString(RFIDReader.SendBuf, len + 8));
                     }
 
                 }
@@ -191,7 +191,7 @@ namespace R2000Demo
                     ReaderParams.nsStream.Write(RFIDReader.SendBuf, 0, (len + 8));
                     if (ReaderParams.g_isLogEnable)
                     {
-                        File.AppendAllText(Application.StartupPath + "\\log\\" + filename, DateTime.Now.ToString("yyyy-MM-dd hh-mm-ss:fff") + "\tSend:\t" + BytesToString(RFIDReader.SendBuf, len + 8));
+                        File.AppendAllText(Application.StartupPath + "\\log\\" + filename, DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss:fff") + "\tSend:\t" + BytesToString(RFIDReader.SendBuf, len + 8));
                     }
                 }
                 else
@@ -381,7 +381,7 @@ namespace R2000Demo
                     }
                     if (ReaderParams.g_isLogEnable)
                     {
-                        File.AppendAllText(Application.StartupPath + "\\log\\" + filename, "\r\n\t" + DateTime.Now.ToString("yyyy-MM-dd hh-mm-ss:fff") + "\t\tReceive:\t" + BytesToString(g_Revbuf, g_RevDataLen));
+                        File.AppendAllText(Application.StartupPath + "\\log\\" + filename, "\r\n\t" + DateTime.Now.ToString("yyyy-MM-dd HH-mm-ss:fff") + "\t\tReceive:\t" + BytesToString(g_Revbuf, g_RevDataLen));
                     }
                 }
 
@@ -2293,6 +2293,7 @@ namespace R2000Demo
                 return ret;
             }
 
+            header = "";
             len = 0;
             while (reBuff[7 + len] != 0)
             {
@@ -2567,6 +2568,7 @@ namespace R2000Demo
             {
                 return ret;
             }
+            heartbeat = "";
             len = 0;
             while (reBuff[7 + len] != 0)
             {

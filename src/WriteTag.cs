@@ -458,9 +458,9 @@ namespace R2000Demo
                 return false;
             if (null == b1 || null == b2)
                 return false;
-            // Byte b2[0] and the last two bytes of b1 are never compared. b1[i + 2] is the ID byte
-            // that should match epc[i].
-            for (int i = 1; i < b1.Length - 2; i++)
+            // The last two bytes of b1 are never compared. b1[i + 2] is the ID byte that should
+            // match epc[i].
+            for (int i = 0; i < b1.Length - 2; i++)
             {
                 if (b1[i + 2] != b2[i])
                 {
@@ -843,7 +843,7 @@ namespace R2000Demo
             {
                 if (bt_autowrite.Text == "自动写卡")
                 {
-                    epcLength = UInt16.Parse(textBox3.Text);
+                    UInt16.TryParse(textBox3.Text, out epcLength);      //空或非数字为0，下面提示
                     if (epcLength < 4)
                     {
                         MessageBox.Show("ID长度不能小于4", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -913,7 +913,7 @@ namespace R2000Demo
             {
                 if (bt_autowrite.Text == "Auto Write")
                 {
-                    epcLength = UInt16.Parse(textBox3.Text);
+                    UInt16.TryParse(textBox3.Text, out epcLength);      //空或非数字为0，下面提示
                     if (epcLength < 4)
                     {
                         MessageBox.Show("ID长度不能小于4", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -992,7 +992,7 @@ namespace R2000Demo
             {
                 label34.Text = "Write result：";
             }
-            epcLength = UInt16.Parse(textBox3.Text);
+            UInt16.TryParse(textBox3.Text, out epcLength);      //空或非数字为0，下面提示
             if (epcLength < 4)
             {
                 MessageBox.Show("ID长度不能小于4", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);

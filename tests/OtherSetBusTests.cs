@@ -218,6 +218,12 @@ namespace R2000Demo.Tests
                 for (int t = 0; t < 10000 && !Ui.Run(() => C(f, "bt_StartCfg4G").Enabled); t += 20) Ui.Pump(20);
                 Assert.Equal(150, Ui.Run(() => ((ProgressBar)C(f, "pB_Cfg4Gprocess")).Value));
                 Assert.True(Ui.Run(() => C(f, "bt_StartCfg4G").Enabled));
+
+                // With the reader gone the start fails, and the start button is freed at once.
+                Ui.Run(() => { Ui.Field<Timer>(f, "timer2").Interval = 100; Ui.Click(Ui.Open<Form1>(), "bt_Connect"); });
+                Ui.Run(() => Ui.Click(f, "bt_StartCfg4G"));
+                Assert.Equal(new[] { "错误: 接收数据超时" }, Ui.Boxes(() => Spin(300)));
+                Assert.True(Ui.Run(() => C(f, "bt_StartCfg4G").Enabled));
             });
         }
     }

@@ -149,6 +149,12 @@ namespace R2000Demo.Tests
                 var w = Open(rig, lang, 1);
                 Ui.Run(() => { Put(w, "cB_NetMode", -1); Put(w, "cB_NetMode", "7"); });
                 Click(w, "bt_SetNetMode", lang == 0 ? "错误: 模式输入有误" : "Error: Input Mode error");
+                // So does a baud rate that is not a number, on either module.
+                Ui.Run(() => Put(w, "cB_Netbaud", ""));
+                Click(w, "bt_SetNetBaud", lang == 0 ? "错误: 操作失败" : "Error: Operation failed");
+                Ui.Run(() => Ui.Field<RadioButton>(w, "rB_WCH912x").Checked = true);
+                Click(w, "bt_SetNetBaud", lang == 0 ? "错误: 操作失败" : "Error: Operation failed");
+                Ui.Run(() => Ui.Field<RadioButton>(w, "rB_NetUsrModule").Checked = true);
 
                 Ui.Run(() => { Put(w, "cB_IPMode", -1); Put(w, "cB_NetMode", 3); });
                 Click(w, "bt_SetNetLoc", Ok(lang));

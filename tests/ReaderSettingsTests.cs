@@ -61,7 +61,8 @@ namespace R2000Demo.Tests
                 }).Concat(new[] { "配置成功 + 校验成功！" });
                 Assert.Equal(expected, Configure(form, GoodFile));
                 Assert.Equal("1", Count(form));
-                Assert.Equal("配置成功 + 校验成功！", Configure(form, GoodFile).Last());
+                // A blank line is passed over.
+                Assert.Equal("配置成功 + 校验成功！", Configure(form, GoodFile[0], "", GoodFile[1]).Last());
                 Assert.Equal("2", Count(form));
             }
         }
@@ -75,6 +76,9 @@ namespace R2000Demo.Tests
                 Assert.Equal(new[] { "区域设置:{China2}", "区域设置===>>  设置成功", "区域设置===>>  读取校验成功",
                     "功率设置:{30}", "发射功率设置===>>  格式有误" },
                     Configure(form, "区域设置:{China2}", "功率设置:{30}", "占空比设置:{1000,100}"));
+                // An unknown label, and a value that is cut off, fail too.
+                Assert.Equal(new[] { "功率:{30,25}" }, Configure(form, "功率:{30,25}", "区域设置:{China2}"));
+                Assert.Equal(new[] { "功率设置:{" }, Configure(form, "功率设置:{"));
                 Assert.Equal("0", Count(form));
             }
         }

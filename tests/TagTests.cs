@@ -203,6 +203,9 @@ namespace R2000Demo.Tests
                 Assert.Equal(new[] { "错误: ID长度不能小于4" }, Ui.Boxes(() => Ui.Click(w, "bt_autowrite")));
                 SetText(w, "textBox3", "7");
                 Assert.Equal(new[] { "错误: ID长度不能小于前缀+2" }, Ui.Boxes(() => Ui.Click(w, "bt_autowrite")));
+                SetText(w, "textBox3", "");
+                Assert.Equal(new[] { "错误: ID长度不能小于4" }, Ui.Boxes(() => Ui.Click(w, "bt_autowrite")));
+                Assert.Equal(new[] { "错误: ID长度不能小于4" }, Ui.Boxes(() => Ui.Click(w, "bt_manualwrite")));
                 Assert.Equal("Auto Write", Text(w, "bt_autowrite"));
 
                 MethodInfo press = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
