@@ -458,8 +458,8 @@ namespace R2000Demo
                 return false;
             if (null == b1 || null == b2)
                 return false;
-            // The last two bytes of b1 are never compared. b1[i + 2] is the ID byte that should
-            // match epc[i].
+            // b1[i + 2] is the ID byte that should match epc[i], so the PC word b1[0..1] and the
+            // last two bytes of b2 are not compared.
             for (int i = 0; i < b1.Length - 2; i++)
             {
                 if (b1[i + 2] != b2[i])
