@@ -1,3 +1,5 @@
+// OtherSet: the constructor, the window's own frame exchange with the reader, the serial tab's
+// baud rate and the network module's baud rate and mode reads.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

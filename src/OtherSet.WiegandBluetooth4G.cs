@@ -1,3 +1,4 @@
+// OtherSet: the Wiegand, Bluetooth and 4G tabs, and the network tab's CH912x choice.
 using System;
 using System.Data;
 using System.Text;

@@ -1,3 +1,4 @@
+// OtherSet: the WiFi settings (AP, mode, STA, connection status) and the RS485 and CAN addresses.
 using System;
 using System.Windows.Forms;
 using System.Timers;

@@ -1,3 +1,4 @@
+// OtherSet: the network module's mode and address, and the first WiFi reads (mode, AP).
 using System;
 using System.Windows.Forms;
 
