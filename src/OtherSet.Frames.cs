@@ -9,14 +9,14 @@ namespace R2000Demo
     public partial class OtherSet : Form
     {
         /// <summary>
-        /// This reader is used for the CH912x commands. The USR path sends frames through delay
-        /// instead.
+        /// This reader is used for the CH912x commands. The USR path sends frames through
+        /// SendFrameAndWaitReply instead.
         /// </summary>
         private RFIDReader mReader = new RFIDReader();
         private string epctype = string.Empty;
         /// <summary>
-        /// Filled by PraseMFrameData and read by the button handlers after delay returns 1. It
-        /// holds only the latest complete frame.
+        /// Filled by PraseMFrameData and read by the button handlers after SendFrameAndWaitReply
+        /// returns 1. It holds only the latest complete frame.
         /// </summary>
         private byte[] g_Revbuf = new byte[1024];        //接收缓冲区
 
@@ -365,15 +365,15 @@ namespace R2000Demo
             set { epctype = value; }
         }
         /*--------------------------------------------------------------
-        *函数名：Delay()
-        *参  数：输入参数1：time2delay，超时返回时间，ms为单位
+        *函数名：SendFrameAndWaitReply()
+        *参  数：输入参数1：overtime，超时返回时间，ms为单位
                 输入参数2：WriteBuf，设置中的参数
         *描  述：
         *备  注：
         ---------------------------------------------------------------*/
-        private int delay(int time2delay, byte[] WriteBuf, Byte CMD2, UInt16 len)
+        private int SendFrameAndWaitReply(int overtime, byte[] WriteBuf, Byte cmd, UInt16 len)
         {
-            RFIDReader.sendFrameBuild(WriteBuf, CMD2, len); //构建发送缓冲区
+            RFIDReader.sendFrameBuild(WriteBuf, cmd, len); //构建发送缓冲区
 
             Byte[] tempcomBuffer;
 
@@ -436,7 +436,7 @@ namespace R2000Demo
             Int32 ret;
             // The receive loop runs on a thread-pool delegate, but the busy-wait below spins the
             // calling thread until it finishes, so the call is synchronous in effect.
-            IAsyncResult myIAsyncResult = ReceivetimeShyte2delay.BeginInvoke(time2delay, null, null);
+            IAsyncResult myIAsyncResult = ReceivetimeShyte2delay.BeginInvoke(overtime, null, null);
             while (myIAsyncResult.IsCompleted != true)
             {
 
@@ -742,7 +742,7 @@ namespace R2000Demo
                 // one in byte 5, and has 0x01 in byte 6.
                 u8SendData[u16Length++] = 0x0E;
 
-                nRet = delay(1500, u8SendData, 0x58, u16Length);
+                nRet = SendFrameAndWaitReply(1500, u8SendData, 0x58, u16Length);
                 if (0 == nRet)
                 {
                     if (0 == ReaderParams.LanguageFlag)
@@ -845,7 +845,7 @@ namespace R2000Demo
                 u8SendData[u16Length++] = (Byte)(Baud >> 8);
                 u8SendData[u16Length++] = (Byte)(Baud);
 
-                nRet = delay(1500, u8SendData, 0x58, u16Length);
+                nRet = SendFrameAndWaitReply(1500, u8SendData, 0x58, u16Length);
                 if (0 == nRet)
                 {
                     if (0 == ReaderParams.LanguageFlag)
@@ -949,7 +949,7 @@ namespace R2000Demo
             {
                 u8SendData[u16Length++] = 0x02;
 
-                nRet = delay(1500, u8SendData, 0x58, u16Length);
+                nRet = SendFrameAndWaitReply(1500, u8SendData, 0x58, u16Length);
                 if (0 == nRet)
                 {
                     if (0 == ReaderParams.LanguageFlag)

@@ -78,9 +78,9 @@ namespace R2000Demo
                     sandbuf[len++] = (byte)(ret >> 8);
                     sandbuf[len++] = (byte)((ret >> 0));
                 }
-                // 0x58 is the command code. delay returns 0 when no reply arrives within the 1500
+                // 0x58 is the command code. SendFrameAndWaitReply returns 0 when no reply arrives within the 1500
                 // timeout, and the reply is read from g_Revbuf.
-                revcb = delay(1500, sandbuf, 0x58, len);
+                revcb = SendFrameAndWaitReply(1500, sandbuf, 0x58, len);
                 if (revcb == 0)
                 {
                     if (0 == ReaderParams.LanguageFlag)
@@ -234,7 +234,7 @@ namespace R2000Demo
                 // Sub-command 6 asks for the addressing mode and addresses, so the reply's byte 5
                 // must be 7.
                 sandbuf[len++] = (6);
-                ret = delay(1500, sandbuf, 0x58, len);
+                ret = SendFrameAndWaitReply(1500, sandbuf, 0x58, len);
                 if (ret == 0)
                 {
                     if (0 == ReaderParams.LanguageFlag)
@@ -384,7 +384,7 @@ namespace R2000Demo
                     sandbuf[len++] = (0);
                     sandbuf[len++] = (0);
                 }
-                ret = delay(1500, sandbuf, 0x58, len);
+                ret = SendFrameAndWaitReply(1500, sandbuf, 0x58, len);
                 if (ret == 0)
                 {
                     if (0 == ReaderParams.LanguageFlag)
@@ -562,7 +562,7 @@ namespace R2000Demo
             byte[] nBuf = new byte[500];
             int ret;
             sandbuf[len++] = (2);
-            ret = delay(1500, sandbuf, 0x5a, len);
+            ret = SendFrameAndWaitReply(1500, sandbuf, 0x5a, len);
             if (ret == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -591,7 +591,7 @@ namespace R2000Demo
                 cB_WifiMode.SelectedIndex = nBuf[7];
                 len = 0;
                 sandbuf[len++] = (6);
-                ret = delay(1500, sandbuf, 0x5a, len);
+                ret = SendFrameAndWaitReply(1500, sandbuf, 0x5a, len);
                 if (ret == 0)
                 {
                     if (0 == ReaderParams.LanguageFlag)
@@ -665,7 +665,7 @@ namespace R2000Demo
             // empty field, even after a timeout.
             tB_APSSID.Text = "";
             sandbuf[len++] = (10);
-            ret = delay(1500, sandbuf, 0x5a, len);
+            ret = SendFrameAndWaitReply(1500, sandbuf, 0x5a, len);
             if (ret == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -703,7 +703,7 @@ namespace R2000Demo
                 tB_APkey.Text = "";
                 len = 0;
                 sandbuf[len++] = (14);
-                ret = delay(1500, sandbuf, 0x5a, len);
+                ret = SendFrameAndWaitReply(1500, sandbuf, 0x5a, len);
                 if (ret == 0)
                 {
                     if (0 == ReaderParams.LanguageFlag)
@@ -739,7 +739,7 @@ namespace R2000Demo
                     }
                     len = 0;
                     sandbuf[len++] = (18);
-                    ret = delay(1500, sandbuf, 0x5a, len);
+                    ret = SendFrameAndWaitReply(1500, sandbuf, 0x5a, len);
                     if (ret == 0)
                     {
                         if (0 == ReaderParams.LanguageFlag)

@@ -34,9 +34,9 @@ namespace R2000Demo
             {
                 data_in[i++] = 0x00;
             }
-            // delay returns 0 when no reply arrives within the given milliseconds. Set commands
-            // wait 2000 ms and get commands wait 1500 ms.
-            int revstatues = delay(2000, data_in, (byte)0x5a, i);
+            // SendFrameAndWaitReply returns 0 when no reply arrives within the given milliseconds.
+            // Set commands wait 2000 ms and get commands wait 1500 ms.
+            int revstatues = SendFrameAndWaitReply(2000, data_in, 0x5a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -77,7 +77,7 @@ namespace R2000Demo
                 data_in[i++] = 0x00;
             }
 
-            revstatues = delay(2000, data_in, (byte)0x5a, i);
+            revstatues = SendFrameAndWaitReply(2000, data_in, 0x5a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -113,7 +113,7 @@ namespace R2000Demo
             data_in[i++] = (byte)int.Parse(Gateway[2]);
             data_in[i++] = (byte)int.Parse(Gateway[3]);
 
-            revstatues = delay(2000, data_in, (byte)0x5a, i);
+            revstatues = SendFrameAndWaitReply(2000, data_in, 0x5a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -164,7 +164,7 @@ namespace R2000Demo
             // if the reader accepts the mode.
             data_in[i++] = 0;
             data_in[i++] = (byte)cB_WifiMode.SelectedIndex;
-            int revstatues = delay(2000, data_in, (byte)0x5a, i);
+            int revstatues = SendFrameAndWaitReply(2000, data_in, 0x5a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -211,7 +211,7 @@ namespace R2000Demo
             data_in[i++] = (byte)int.Parse(Gateway[2]);
             data_in[i++] = (byte)int.Parse(Gateway[3]);
 
-            revstatues = delay(2000, data_in, (byte)0x5a, i);
+            revstatues = SendFrameAndWaitReply(2000, data_in, 0x5a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -241,7 +241,7 @@ namespace R2000Demo
             // Each get frame is only the sub-command byte. The reader's data starts at reply byte
             // 7.
             data_in[i++] = 0x16;
-            int revstatues = delay(1500, data_in, (byte)0x5a, i);
+            int revstatues = SendFrameAndWaitReply(1500, data_in, 0x5a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -272,7 +272,7 @@ namespace R2000Demo
             tB_STAKey.Text = "";
             i = 0;
             data_in[i++] = 0x1a;
-            revstatues = delay(1500, data_in, (byte)0x5a, i);
+            revstatues = SendFrameAndWaitReply(1500, data_in, 0x5a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -302,7 +302,7 @@ namespace R2000Demo
             }
             i = 0;
             data_in[i++] = 0x1e;
-            revstatues = delay(1500, data_in, (byte)0x5a, i);
+            revstatues = SendFrameAndWaitReply(1500, data_in, 0x5a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -347,7 +347,7 @@ namespace R2000Demo
             {
                 data_in[i++] = 0x00;
             }
-            int revstatues = delay(2000, data_in, (byte)0x5a, i);
+            int revstatues = SendFrameAndWaitReply(2000, data_in, 0x5a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -379,7 +379,7 @@ namespace R2000Demo
                 data_in[i++] = 0x00;
             }
 
-            revstatues = delay(2000, data_in, (byte)0x5a, i);
+            revstatues = SendFrameAndWaitReply(2000, data_in, 0x5a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -422,7 +422,7 @@ namespace R2000Demo
             data_in[i++] = 0;
             data_in[i++] = 0;
 
-            revstatues = delay(2000, data_in, (byte)0x5a, i);
+            revstatues = SendFrameAndWaitReply(2000, data_in, 0x5a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -450,7 +450,7 @@ namespace R2000Demo
             // The link status comes back in byte 7 and is used directly as the status combo box
             // index.
             data_in[i++] = 0x20;
-            int revstatues = delay(1500, data_in, (byte)0x5a, i);
+            int revstatues = SendFrameAndWaitReply(1500, data_in, 0x5a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -498,7 +498,7 @@ namespace R2000Demo
             data_in[i++] = 0x00;
             data_in[i++] = 0x00;
             data_in[i++] = 0x00;
-            int revstatues = delay(1500, data_in, (byte)0x7a, i);
+            int revstatues = SendFrameAndWaitReply(1500, data_in, 0x7a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -530,7 +530,7 @@ namespace R2000Demo
             data_in[i++] = 0x16;
             // The box is cleared first, so after a timeout or a failed check it stays empty.
             tB_RS485Addr.Text = "";
-            int revstatues = delay(1500, data_in, (byte)0x7a, i);
+            int revstatues = SendFrameAndWaitReply(1500, data_in, 0x7a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -578,7 +578,7 @@ namespace R2000Demo
             data_in[i++] = 0x00;
             // Only the text box differs from the RS485 frame: the same command 0x7a and
             // sub-command 0x14 are sent.
-            int revstatues = delay(1500, data_in, (byte)0x7a, i);
+            int revstatues = SendFrameAndWaitReply(1500, data_in, 0x7a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -606,7 +606,7 @@ namespace R2000Demo
             // This is the same frame as the RS485 read, so both reads send identical bytes.
             data_in[i++] = 0x16;
             tB_CanAddr.Text = "";
-            int revstatues = delay(1500, data_in, (byte)0x7a, i);
+            int revstatues = SendFrameAndWaitReply(1500, data_in, 0x7a, i);
             if (revstatues == 0)
             {
                 if (0 == ReaderParams.LanguageFlag)

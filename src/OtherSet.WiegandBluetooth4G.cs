@@ -35,7 +35,7 @@ namespace R2000Demo
             else
                 frame_buff[index++] = 0;
             //3.------发送帧------
-            int res = delay(1500, frame_buff, 0x7c, index);
+            int res = SendFrameAndWaitReply(1500, frame_buff, 0x7c, index);
             if (res == 0)
             {
                 if (ReaderParams.LanguageFlag == 0)
@@ -77,7 +77,7 @@ namespace R2000Demo
                     else
                         frame_buff[index++] = 1;
                     //3.------发送帧------
-                    res = delay(1500, frame_buff, 0x7c, index);
+                    res = SendFrameAndWaitReply(1500, frame_buff, 0x7c, index);
                     if (res == 0)
                     {
                         if (ReaderParams.LanguageFlag == 0)
@@ -163,7 +163,7 @@ namespace R2000Demo
             //填充帧
             frame_buff[index++] = 0x02;
             //3.------发送帧------
-            int res = delay(1500, frame_buff, 0x7c, index);
+            int res = SendFrameAndWaitReply(1500, frame_buff, 0x7c, index);
             if (res == 0)
             {
                 if (ReaderParams.LanguageFlag == 0)
@@ -197,7 +197,7 @@ namespace R2000Demo
                     index = 0;
                     frame_buff[index++] = 0x06;
                     //3.------发送帧------
-                    res = delay(1500, frame_buff, 0x7c, index);
+                    res = SendFrameAndWaitReply(1500, frame_buff, 0x7c, index);
                     if (res == 0)
                     {
                         if (ReaderParams.LanguageFlag == 0)
@@ -267,7 +267,7 @@ namespace R2000Demo
             frame_buff[index++] = 0;
             frame_buff[index++] = 0;
             //3.------发送帧------
-            int res = delay(1500, frame_buff, 0x7c, index);
+            int res = SendFrameAndWaitReply(1500, frame_buff, 0x7c, index);
             if (res == 0)
             {
                 if (ReaderParams.LanguageFlag == 0)
@@ -302,7 +302,7 @@ namespace R2000Demo
             frame_buff[index++] = 0x0a;
 
             //3.------发送帧------
-            int res = delay(1500, frame_buff, 0x7c, index);
+            int res = SendFrameAndWaitReply(1500, frame_buff, 0x7c, index);
             if (res == 0)
             {
                 if (ReaderParams.LanguageFlag == 0)
@@ -370,7 +370,7 @@ namespace R2000Demo
             frame_buff[index++] = 0;
             frame_buff[index++] = 0;
             //3.------发送帧------
-            int res = delay(1500, frame_buff, 0x7c, index);
+            int res = SendFrameAndWaitReply(1500, frame_buff, 0x7c, index);
             if (res == 0)
             {
                 if (ReaderParams.LanguageFlag == 0)
@@ -409,7 +409,7 @@ namespace R2000Demo
             frame_buff[index++] = 0x0e;
 
             //3.------发送帧------
-            int res = delay(1500, frame_buff, 0x7c, index);
+            int res = SendFrameAndWaitReply(1500, frame_buff, 0x7c, index);
             if (res == 0)
             {
                 if (ReaderParams.LanguageFlag == 0)

@@ -152,15 +152,15 @@ namespace R2000Demo
         /// <summary>
         /// ???????
         /// </summary>
-        /// <param name="time2delay">????</param>
-        /// <param name="CMD">???????</param>
+        /// <param name="overtime">????</param>
+        /// <param name="cmd">???????</param>
         /// <param name="Len_CMD">?????</param>
-        private int delay(int time2delay, byte[] WriteBuf, byte CMD2, ushort len, byte[] RevBuf)
+        private int SendFrameAndWaitReply(int overtime, byte[] WriteBuf, byte cmd, ushort len, byte[] RevBuf)
         {
 
             //??????????????,????????????,?????????COMM????
-            sendFrameBuild(WriteBuf, (byte)CMD2, len);
-            g_nowCMD = CMD2;
+            sendFrameBuild(WriteBuf, cmd, len);
+            g_nowCMD = cmd;
             if (1 == ReaderParams.CommIntSelectFlag)
             {
                 if (RFIDReader.comm.IsOpen)
@@ -201,7 +201,7 @@ namespace R2000Demo
             }
 
             del ReceiveDataDelgt = new del(ReceiveDataFromReader);//????
-            IAsyncResult ReceiveDataAR = ReceiveDataDelgt.BeginInvoke(time2delay, null, null);//??????
+            IAsyncResult ReceiveDataAR = ReceiveDataDelgt.BeginInvoke(overtime, null, null);//??????
             //???????????????
             while (!ReceiveDataAR.IsCompleted) ;
             int retval = ReceiveDataDelgt.EndInvoke(ReceiveDataAR);//????????????
@@ -414,7 +414,7 @@ namespace R2000Demo
             //??????
             RFIDReader r2 = new RFIDReader();
             //???
-            ret = r2.delay(1500, buff, cmd, len, reBuff);
+            ret = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             //?????
             if (ret == 0x00)
             {
@@ -454,9 +454,9 @@ namespace R2000Demo
             RFIDReader r2 = new RFIDReader();
             //???
             if(type==2)
-                ret = r2.delay(100, buff, cmd, len, reBuff);//?????????????????
+                ret = r2.SendFrameAndWaitReply(100, buff, cmd, len, reBuff);//?????????????????
             else 
-                ret = r2.delay(1500, buff, cmd, len, reBuff);
+                ret = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             //?????
             if (ret == 0x00)
             {
@@ -491,7 +491,7 @@ namespace R2000Demo
             RFIDReader r2 = new RFIDReader();
             int ret = 0;
             //???
-            ret = r2.delay(1500, buff, cmd, len, reBuff);
+            ret = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             //?????
             if (ret == 0x00)
             {
@@ -523,7 +523,7 @@ namespace R2000Demo
             buff[len++] = flag;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet =r2.delay(1500, buff, cmd, len, reBuff);
+            iRet =r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
 
             if (iRet == 0x00)
             {
@@ -554,7 +554,7 @@ namespace R2000Demo
             //??????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -591,7 +591,7 @@ namespace R2000Demo
             buff[len++] = (byte)WrPower;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet =  r2.delay(1500, buff, cmd, len, reBuff);
+            iRet =  r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -619,7 +619,7 @@ namespace R2000Demo
             byte cmd = Convert.ToByte(ReaderCommand.Enum_Command.E_GetTxPower);//?????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet =  r2.delay(1500, buff, cmd, len, reBuff);
+            iRet =  r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -669,7 +669,7 @@ namespace R2000Demo
              
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -699,7 +699,7 @@ namespace R2000Demo
             //??????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -755,7 +755,7 @@ namespace R2000Demo
             buff[len++] = (byte)(value);
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -790,7 +790,7 @@ namespace R2000Demo
             //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -828,7 +828,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -858,7 +858,7 @@ namespace R2000Demo
                                                                                 //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -934,7 +934,7 @@ namespace R2000Demo
             buff[len++] = flag;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -963,7 +963,7 @@ namespace R2000Demo
                                                                                     //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1011,7 +1011,7 @@ namespace R2000Demo
             buff[len++] = (byte)(antsetting65_128);
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1040,7 +1040,7 @@ namespace R2000Demo
                                                                                //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1086,7 +1086,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1117,7 +1117,7 @@ namespace R2000Demo
             //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1149,7 +1149,7 @@ namespace R2000Demo
             //???
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
 
             //?????
             if (iRet == 0x00)
@@ -1193,7 +1193,7 @@ namespace R2000Demo
                                                                                    //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1227,7 +1227,7 @@ namespace R2000Demo
             buff[len++] = sw;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1257,7 +1257,7 @@ namespace R2000Demo
                                                                                            //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1292,7 +1292,7 @@ namespace R2000Demo
             buff[len++] = (byte)(idletime);
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1322,7 +1322,7 @@ namespace R2000Demo
             //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1360,7 +1360,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1391,7 +1391,7 @@ namespace R2000Demo
             buff[len++] = 0xFF; //?????????GPIO??
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1438,7 +1438,7 @@ namespace R2000Demo
             
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1470,7 +1470,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1503,7 +1503,7 @@ namespace R2000Demo
             buff[len++] = (byte)(time & 0xff);
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1534,7 +1534,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1567,7 +1567,7 @@ namespace R2000Demo
             buff[len++] = link;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1598,7 +1598,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1632,7 +1632,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1667,7 +1667,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1707,7 +1707,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1740,7 +1740,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1772,7 +1772,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1805,7 +1805,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1856,7 +1856,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1888,7 +1888,7 @@ namespace R2000Demo
             buff[len++] = socket;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1930,7 +1930,7 @@ namespace R2000Demo
             buff[len++] = flag;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1962,7 +1962,7 @@ namespace R2000Demo
             buff[len++] = socket;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -1995,7 +1995,7 @@ namespace R2000Demo
             buff[len++] = type;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2026,7 +2026,7 @@ namespace R2000Demo
             buff[len++] = 0x50;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2076,7 +2076,7 @@ namespace R2000Demo
             }
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2107,7 +2107,7 @@ namespace R2000Demo
             buff[len++] = 0x54;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2165,7 +2165,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2196,7 +2196,7 @@ namespace R2000Demo
             buff[len++] = 0x58;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2249,7 +2249,7 @@ namespace R2000Demo
             Array.Copy(Encoding.Default.GetBytes(err), 0, buff, header.Length + 1, err.Length);
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2281,7 +2281,7 @@ namespace R2000Demo
             buff[len++] = 0x5C;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2325,7 +2325,7 @@ namespace R2000Demo
             buff[len++] = (byte)timeout;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2356,7 +2356,7 @@ namespace R2000Demo
             buff[len++] = 0x60;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2387,7 +2387,7 @@ namespace R2000Demo
             buff[len++] = flag;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2418,7 +2418,7 @@ namespace R2000Demo
             buff[len++] = 0x64;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2452,7 +2452,7 @@ namespace R2000Demo
             buff[len++] = flag;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2483,7 +2483,7 @@ namespace R2000Demo
             buff[len++] = 0x68;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2527,7 +2527,7 @@ namespace R2000Demo
             }
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2558,7 +2558,7 @@ namespace R2000Demo
             buff[len++] = 0x6C;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2596,7 +2596,7 @@ namespace R2000Demo
             buff[len++] = (byte)time;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2627,7 +2627,7 @@ namespace R2000Demo
             buff[len++] = 0x70;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2661,7 +2661,7 @@ namespace R2000Demo
             buff[len++] = cfg;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2691,7 +2691,7 @@ namespace R2000Demo
             buff[len++] = 0x74;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2723,7 +2723,7 @@ namespace R2000Demo
             buff[len++] = 0x76;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2757,7 +2757,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2789,7 +2789,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2822,7 +2822,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2854,7 +2854,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2885,7 +2885,7 @@ namespace R2000Demo
             //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2918,7 +2918,7 @@ namespace R2000Demo
             buff[len++] = baud;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2949,7 +2949,7 @@ namespace R2000Demo
             //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -2982,7 +2982,7 @@ namespace R2000Demo
             buff[len++] = flag;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3013,7 +3013,7 @@ namespace R2000Demo
             //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3055,7 +3055,7 @@ namespace R2000Demo
             }
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3092,7 +3092,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3124,7 +3124,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3158,7 +3158,7 @@ namespace R2000Demo
             //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3191,7 +3191,7 @@ namespace R2000Demo
             buff[len++] = mode;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3224,7 +3224,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3266,7 +3266,7 @@ namespace R2000Demo
             buff[len++] = 0;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3298,7 +3298,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3341,7 +3341,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3374,7 +3374,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3416,7 +3416,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3448,7 +3448,7 @@ namespace R2000Demo
             buff[len++] = 0x12;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3487,7 +3487,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3521,7 +3521,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3564,7 +3564,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3596,7 +3596,7 @@ namespace R2000Demo
             buff[len++] = 0x1A;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3647,7 +3647,7 @@ namespace R2000Demo
             }
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3680,7 +3680,7 @@ namespace R2000Demo
             buff[len++] = (byte)(index);
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3717,7 +3717,7 @@ namespace R2000Demo
             buff[len++] = 0xF0;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3768,7 +3768,7 @@ namespace R2000Demo
             }
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3802,7 +3802,7 @@ namespace R2000Demo
             //??????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3853,7 +3853,7 @@ namespace R2000Demo
             }
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3886,7 +3886,7 @@ namespace R2000Demo
             //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3931,7 +3931,7 @@ namespace R2000Demo
             RFIDReader r2 = new RFIDReader();
 
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -3963,7 +3963,7 @@ namespace R2000Demo
             buff[len++] = 0x10;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4002,7 +4002,7 @@ namespace R2000Demo
             //????????????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(10000, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(10000, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4035,7 +4035,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4065,7 +4065,7 @@ namespace R2000Demo
             //????
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4095,7 +4095,7 @@ namespace R2000Demo
             buff[len++] = flag;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4132,7 +4132,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4275,7 +4275,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4336,7 +4336,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
 
             if (iRet == 0x00)
             {
@@ -4420,7 +4420,7 @@ namespace R2000Demo
             }
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4497,7 +4497,7 @@ namespace R2000Demo
             }
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4542,7 +4542,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4584,7 +4584,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4634,7 +4634,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4672,7 +4672,7 @@ namespace R2000Demo
             buff[len++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4711,7 +4711,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4757,7 +4757,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4812,7 +4812,7 @@ namespace R2000Demo
             buff[packlen++] = 0x00;
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, packlen, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, packlen, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4874,7 +4874,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4913,7 +4913,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
@@ -4949,7 +4949,7 @@ namespace R2000Demo
 
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
-            iRet = r2.delay(1500, buff, cmd, len, reBuff);
+            iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
             if (iRet == 0x00)
             {
                 ret = 0;
