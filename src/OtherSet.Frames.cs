@@ -15,7 +15,7 @@ namespace R2000Demo
         private RFIDReader mReader = new RFIDReader();
         private string epctype = string.Empty;
         /// <summary>
-        /// Filled by PraseMFrameData and read by the button handlers after SendFrameAndWaitReply
+        /// Filled by ParseMFrameData and read by the button handlers after SendFrameAndWaitReply
         /// returns 1. It holds only the latest complete frame.
         /// </summary>
         private byte[] g_Revbuf = new byte[1024];        //接收缓冲区
@@ -431,25 +431,23 @@ namespace R2000Demo
                 }
             }
 
-            del ReceivetimeShyte2delay = new del(ReceiveDataFromUART);
+            ReceiveDataHandler ReceiveDataDelgt = new ReceiveDataHandler(ReceiveDataFromReader);
 
-            Int32 ret;
             // The receive loop runs on a thread-pool delegate, but the busy-wait below spins the
             // calling thread until it finishes, so the call is synchronous in effect.
-            IAsyncResult myIAsyncResult = ReceivetimeShyte2delay.BeginInvoke(overtime, null, null);
+            IAsyncResult myIAsyncResult = ReceiveDataDelgt.BeginInvoke(overtime, null, null);
             while (myIAsyncResult.IsCompleted != true)
             {
 
             }
-            ret = ReceivetimeShyte2delay.EndInvoke(myIAsyncResult);
-            return ret;
+            return ReceiveDataDelgt.EndInvoke(myIAsyncResult);
         }
 
         /// <summary>
         /// Pumps bytes into the frame parser until both flags are set, then clears them for the
         /// next command. Returns 0 after overtime ms and 1 on a complete frame.
         /// </summary>
-        private int ReceiveDataFromUART(Int32 overtime)
+        private int ReceiveDataFromReader(Int32 overtime)
         {
             Byte[] tempcomBuffer = new Byte[2];
             DateTime beforTime = System.DateTime.Now;          //获取当前时间作为初始时间
@@ -465,7 +463,7 @@ namespace R2000Demo
                 if (IsReceiveData())
                 {
                     if (GetOneByteRxData(tempcomBuffer))
-                        PraseMFrameData(tempcomBuffer[0]);
+                        ParseMFrameData(tempcomBuffer[0]);
                 }
 
                 if ((true == bGetDataComplete) && (true == bCheckRet))
@@ -547,7 +545,7 @@ namespace R2000Demo
         /// and u8DataPointer between calls, so a reply can be fed in across any number of reads.
         /// Any mismatch resets both counters and waits for the next 0xAA.
         /// </summary>
-        private void PraseMFrameData(byte ch)
+        private void ParseMFrameData(byte ch)
         {
             if (u8HeadCnt < 5)                            //构建读取的数据缓存帧报头
             {

@@ -8,7 +8,7 @@ namespace R2000Demo
 {
     public partial class OtherSet : Form
     {
-        public delegate int del(int a);
+        public delegate int ReceiveDataHandler(int overtime);
 
         /// <summary>
         /// Writes the output switch and then the Wiegand type as two separate 0x7C requests. The

@@ -12,7 +12,7 @@ namespace R2000Demo
         static public byte[] SendBuf = new byte[3000];                  //????? 
 
 
-        public delegate int del(int a);//????, ?????????????????????
+        public delegate int ReceiveDataHandler(int overtime);//????, ?????????????????????
         public static ushort InvTimeOut;//??(???)??(50ms)
 
 
@@ -200,7 +200,7 @@ namespace R2000Demo
                 }
             }
 
-            del ReceiveDataDelgt = new del(ReceiveDataFromReader);//????
+            ReceiveDataHandler ReceiveDataDelgt = new ReceiveDataHandler(ReceiveDataFromReader);//????
             IAsyncResult ReceiveDataAR = ReceiveDataDelgt.BeginInvoke(overtime, null, null);//??????
             //???????????????
             while (!ReceiveDataAR.IsCompleted) ;
@@ -232,7 +232,7 @@ namespace R2000Demo
                 {
                     if (GetOneByteRxData(ch))
                     {
-                        PraseMFrameData(ch[0]);
+                        ParseMFrameData(ch[0]);
                     }
                 }
 
@@ -315,7 +315,7 @@ namespace R2000Demo
                     }   
         }
 
-        private void PraseMFrameData(byte ch)
+        private void ParseMFrameData(byte ch)
         {
             if (u8HeadCnt < 5)//5????¦Ë?????????
             {
