@@ -1009,7 +1009,7 @@ namespace R2000Demo
                                     // The interval is passed by ref so that sPort receives the
                                     // value shown in the box.
                                     sPort = -1;//心跳间隔
-                                    res = mReader.Set4GTransparentHeartbeaTime(ref sPort);
+                                    res = mReader.Get4GTransparentHeartbeatTime(ref sPort);
                                     if (res != 1)
                                     {
                                         if (res == 0)
@@ -1138,7 +1138,7 @@ namespace R2000Demo
                                 {
                                     //间隔
                                     int sTime = int.Parse(tB_HeartbeatTime.Text);
-                                    res = mReader.Set4GTransparentHeartbeaTime(sTime);
+                                    res = mReader.Set4GTransparentHeartbeatTime(sTime);
                                     if (res != 1)
                                     {
                                         if (res == 0)

@@ -2582,8 +2582,8 @@ namespace R2000Demo
         //32?4G???????
         //****************************
         //??4G???????(?1000ms)
-        // "Set4GTransparentHeartbeaTime()"
-        public int Set4GTransparentHeartbeaTime(int time)
+        // "Set4GTransparentHeartbeatTime()"
+        public int Set4GTransparentHeartbeatTime(int time)
         {
             int ret = -1;
             ushort len = 0;
@@ -2610,13 +2610,13 @@ namespace R2000Demo
 
             ret = 1;
             return ret;
-        }//Set4GTransparentHeartbeaTime()??4G??????
+        }//Set4GTransparentHeartbeatTime()??4G??????
 
         //32?4G??????
         //***********************
         //?4G??????
-        // "Set4GTransparentHeartbeaTime()"
-        public int Set4GTransparentHeartbeaTime(ref int time)
+        // "Get4GTransparentHeartbeatTime()"
+        public int Get4GTransparentHeartbeatTime(ref int time)
         {
             int ret = -1;
             ushort len = 0;
@@ -2642,7 +2642,7 @@ namespace R2000Demo
             time = (reBuff[7] << 8) + reBuff[8];
             ret = 1;
             return ret;
-        }//Set4GTransparentHeartbeaTime()?4G??????
+        }//Get4GTransparentHeartbeatTime()?4G??????
 
         //33?4G?232??
         //********************************
