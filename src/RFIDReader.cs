@@ -61,7 +61,7 @@ namespace R2000Demo
             RFIDReader.SendBuf[1] = RFIDReader.g_485ID;
             RFIDReader.SendBuf[2] = (byte)(((len + 8)>>8) & 0xff);
             RFIDReader.SendBuf[3] = (byte)((len + 8)  & 0xff);
-            RFIDReader.SendBuf[4] = (byte)cmd;
+            RFIDReader.SendBuf[4] = cmd;
             Array.Copy(buf, 0, RFIDReader.SendBuf, 5, len);
             RFIDReader.SendBuf[(len + 8)-3] = ProductCRC(RFIDReader.SendBuf, (ushort)(len + 5));
             RFIDReader.SendBuf[(len + 8) - 2] = 0x0D;
@@ -110,7 +110,7 @@ namespace R2000Demo
         private int BuildAndSendFrameToReader(byte[] WriteBuf, byte command, ushort len)
         {
             //??????????????,????????????,?????????COMM????
-            sendFrameBuild(WriteBuf, (byte)command, len);
+            sendFrameBuild(WriteBuf, command, len);
 
             if (1 == ReaderParams.CommIntSelectFlag)
             {
@@ -427,9 +427,9 @@ namespace R2000Demo
             }
             //???????????
             HardWareVersion = (reBuff[5]).ToString();
-            HardWareVersion = HardWareVersion + (".").ToString();
+            HardWareVersion = HardWareVersion + ".";
             HardWareVersion = HardWareVersion + (reBuff[6]).ToString();
-            HardWareVersion = HardWareVersion + (".").ToString();
+            HardWareVersion = HardWareVersion + ".";
             HardWareVersion = HardWareVersion + (reBuff[7]).ToString();
             return HardWareVersion;
         }//GetHardWareVersion()?????????
@@ -469,9 +469,9 @@ namespace R2000Demo
             }
             //???????????
             FirmWareVersion = (reBuff[5]).ToString();
-            FirmWareVersion = FirmWareVersion + (".").ToString();
+            FirmWareVersion = FirmWareVersion + ".";
             FirmWareVersion = FirmWareVersion + (reBuff[6]).ToString();
-            FirmWareVersion = FirmWareVersion + (".").ToString();
+            FirmWareVersion = FirmWareVersion + ".";
             FirmWareVersion = FirmWareVersion + (reBuff[7]).ToString();
             return FirmWareVersion;
         }//GetFirmWareVersion()?????????
@@ -900,12 +900,10 @@ namespace R2000Demo
             }
 
             gen2[3] = (byte)(gen2[3] & 0xCF);
-            int tmp = session;
-            gen2[3] = (byte)(gen2[3] + (tmp << 4));
+            gen2[3] = (byte)(gen2[3] + (session << 4));
 
             gen2[3] = (byte)(gen2[3] & 0xF7);
-            tmp = target;
-            gen2[3] = (byte)(gen2[3] + (tmp << 3));
+            gen2[3] = (byte)(gen2[3] + (target << 3));
 
             ret2 = SetGen2Para(gen2, saveflag);
             if (1 != ret2)
@@ -1403,8 +1401,8 @@ namespace R2000Demo
             }
             if (reBuff[3] < 13)
             {
-                gpio = (byte)reBuff[6];
-                value = (byte)reBuff[7];
+                gpio = reBuff[6];
+                value = reBuff[7];
             }
             else
             {
@@ -1679,13 +1677,13 @@ namespace R2000Demo
                 return ret;
             }
 
-            int tmp1 = reBuff[3] - 10;
-            if (tmp1 < 0 || tmp1 > retData.Length)
+            int retDataLen = reBuff[3] - 10;
+            if (retDataLen < 0 || retDataLen > retData.Length)
             {
                 return ret;
             }
             ret = 1;
-            Array.Copy(reBuff, 7, retData, 0, tmp1);
+            Array.Copy(reBuff, 7, retData, 0, retDataLen);
             return ret;
         }//SetCh912xPara()??????
 
@@ -2127,8 +2125,7 @@ namespace R2000Demo
                 len++;
             }
             //??20150901
-            string ss = url.Substring(0, len - 2);
-            url = ss;
+            url = url.Substring(0, len - 2);
 
             ret = 1;
             return ret;
@@ -2245,8 +2242,8 @@ namespace R2000Demo
                     buff[len++] = 0x00;
                 }
             }
-            string err = "[0D][0A]";
-            Array.Copy(Encoding.Default.GetBytes(err), 0, buff, header.Length + 1, err.Length);
+            string crlfMarker = "[0D][0A]";
+            Array.Copy(Encoding.Default.GetBytes(crlfMarker), 0, buff, header.Length + 1, crlfMarker.Length);
             RFIDReader r2 = new RFIDReader();
             int iRet = 0;
             iRet = r2.SendFrameAndWaitReply(1500, buff, cmd, len, reBuff);
@@ -2300,8 +2297,7 @@ namespace R2000Demo
                 header = header + (char)(reBuff[7 + len]);
                 len++;
             }
-            string ss = header.Substring(0, len);//??20150901
-            header = ss.Replace("[0D][0A]", "");
+            header = header.Substring(0, len).Replace("[0D][0A]", "");//??20150901
             header = header.Replace("\r\n", "");
 
             ret = 1;
@@ -2896,9 +2892,9 @@ namespace R2000Demo
             {
                 return ret;
             }
-            short m_rssi = (short)((short)(reBuff[6] << 8));
-            m_rssi += (short)(reBuff[7]);
-            value = (float)((float)m_rssi / 10.0);
+            short m_rssi = (short)(reBuff[6] << 8);
+            m_rssi += reBuff[7];
+            value = (float)(m_rssi / 10.0);
             ret = 1;
             return ret;
         }//GetEnvironmentRSSI()   38??????
@@ -3978,7 +3974,7 @@ namespace R2000Demo
             {
                 mac = mac + (char)(reBuff[7 + i]);
                 if (i % 2 == 1 && i != 11)
-                    mac = mac + (char)(':');
+                    mac = mac + ':';
             }
 
             ret = 1;
@@ -4120,7 +4116,7 @@ namespace R2000Demo
             ref float rssi, ref byte antID, ref UInt32 freq, byte isFreqInfo)
         {
             int ret = -1;
-            int i = 0;
+            int framelen = 0;
             ushort len = 0;
             byte[] buff = new byte[500];
             byte[] reBuff = new byte[500];
@@ -4150,41 +4146,41 @@ namespace R2000Demo
             }
             Array.Copy(reBuff, 7, epc, 0, epclen);
 
-            i = (reBuff[3] + (reBuff[2] << 8));
-            if (i < 9 || i > reBuff.Length)
+            framelen = (reBuff[3] + (reBuff[2] << 8));
+            if (framelen < 9 || framelen > reBuff.Length)
             {
                 return ret;
             }
             if (isFreqInfo == 0)
             {
-                if (i > (epclen + 8 + 5))
+                if (framelen > (epclen + 8 + 5))
                 {
-                    otherbytes = (ushort)(i - 13 - epclen);
+                    otherbytes = (ushort)(framelen - 13 - epclen);
                     if (otherbytes > TidUsrRfu.Length)
                     {
                         return ret;
                     }
                     Array.Copy(reBuff, 7 + epclen, TidUsrRfu, 0, otherbytes);
                 }
-                rssi = (short)((reBuff[i - 6] << 8) + reBuff[i - 5]);
+                rssi = (short)((reBuff[framelen - 6] << 8) + reBuff[framelen - 5]);
                 rssi = (float)(rssi / 10.0);
-                antID = reBuff[i - 4];
+                antID = reBuff[framelen - 4];
             }
             else
             {
-                if (i > (epclen + 8 + 5+3))
+                if (framelen > (epclen + 8 + 5+3))
                 {
-                    otherbytes = (ushort)(i - 16 - epclen);
+                    otherbytes = (ushort)(framelen - 16 - epclen);
                     if (otherbytes > TidUsrRfu.Length)
                     {
                         return ret;
                     }
                     Array.Copy(reBuff, 7 + epclen, TidUsrRfu, 0, otherbytes);
                 }
-                rssi = (short)((reBuff[i - 9] << 8) + reBuff[i - 8]);
+                rssi = (short)((reBuff[framelen - 9] << 8) + reBuff[framelen - 8]);
                 rssi = (float)(rssi / 10.0);
-                antID = reBuff[i - 7];
-                freq = (((UInt32)reBuff[i - 6]) << 16) + (((UInt32)reBuff[i - 5]) << 8) + ((UInt32)reBuff[i - 4]);
+                antID = reBuff[framelen - 7];
+                freq = (((UInt32)reBuff[framelen - 6]) << 16) + (((UInt32)reBuff[framelen - 5]) << 8) + ((UInt32)reBuff[framelen - 4]);
             }
 
 
@@ -4288,7 +4284,7 @@ namespace R2000Demo
             }
 
 
-            int readlen = (int)((reBuff[8] + reBuff[7] * 0x100) * 2);
+            int readlen = (reBuff[8] + reBuff[7] * 0x100) * 2;
             errorflag = (byte)readlen;
             if (readlen > readbuf.Length || 9 + readlen > reBuff.Length)
             {
@@ -4596,7 +4592,7 @@ namespace R2000Demo
                 return ret;
             }
 
-            int readlen = (int)(reBuff[9] + reBuff[8] * 0x100);
+            int readlen = reBuff[9] + reBuff[8] * 0x100;
             errorflag = (byte)readlen;
             if (readlen > readbuf.Length || 10 + readlen > reBuff.Length)
             {
@@ -5102,7 +5098,7 @@ namespace R2000Demo
                         else
                         {
                             g_InvRevbuf[2] = ch; g_CheckByte =(byte)(g_CheckByte ^ ch);
-                            g_TotalByteLen = (int)(ch << 8);
+                            g_TotalByteLen = ch << 8;
                             u32HeadCnt++;    
                         }
                         break;
@@ -5173,9 +5169,7 @@ namespace R2000Demo
             int epcsize = 0;
             if (this.g_bGetDataComplete == 1)
             {
-                byte cmd;
-                cmd = g_InvRevbuf[4];
-                switch (cmd & 0xFF)
+                switch (g_InvRevbuf[4])
                 {
                     case (byte)(ReaderCommand.Enum_Command.E_ContinueInventory + 1)://?????
                         if (g_InvRevbuf[3] >= 0x09)
@@ -5245,8 +5239,8 @@ namespace R2000Demo
             int i, j,len;
             float rssi;
             int ret = newRecvUhfData(ref rebuf ,ref epcDatalen);
-            int othebytes = 0;
-            if (ret == 1)
+            int otherbytes = 0;
+            if (ret == Definition.RESULT_OK)
             {
                 //??????
                 if (this.g_InvRevbuf[4] == (byte)(ReaderCommand.Enum_Command.E_ContinueInventory + 1))
@@ -5281,11 +5275,11 @@ namespace R2000Demo
                     {
                         if (g_TotalByteLen > (len + 8 + 5))//???????????TID/USR/RFU,UHF_RFID_Handle_Command?rebuf?????rlen,?????
                         {
-                            othebytes = (ushort)(g_TotalByteLen - 13 - len);
-                            for (i = 0; i < othebytes; i++)
+                            otherbytes = (ushort)(g_TotalByteLen - 13 - len);
+                            for (i = 0; i < otherbytes; i++)
                             {
                                 record = record + rebuf[2 + len + i].ToString("X2");
-                                if (i < (othebytes - 1))
+                                if (i < (otherbytes - 1))
                                     record = record + "-";
                             }
                         }
@@ -5301,11 +5295,11 @@ namespace R2000Demo
                     {
                         if (g_TotalByteLen > (len + 8 + 5+3))//???????????TID/USR/RFU,UHF_RFID_Handle_Command?rebuf?????rlen,?????
                         {
-                            othebytes = (ushort)(g_TotalByteLen - 16 - len);
-                            for (i = 0; i < othebytes; i++)
+                            otherbytes = (ushort)(g_TotalByteLen - 16 - len);
+                            for (i = 0; i < otherbytes; i++)
                             {
                                 record = record + rebuf[2 + len + i].ToString("X2");
-                                if (i < (othebytes - 1))
+                                if (i < (otherbytes - 1))
                                     record = record + "-";
                             }
                         }
@@ -5321,7 +5315,7 @@ namespace R2000Demo
                      }
                 }
                 //??????
-                else if (this.g_InvRevbuf[4] == 0x35)
+                else if (this.g_InvRevbuf[4] == (byte)(ReaderCommand.Enum_Command.E_GetTemperature + 1))
                 {
                     if (g_InvRevbuf[5] == 0x01)
                     {
