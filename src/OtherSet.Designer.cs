@@ -1523,7 +1523,7 @@ namespace R2000Demo
             this.bt_GetWie34.TabIndex = 2;
             this.bt_GetWie34.Text = "获取";
             this.bt_GetWie34.UseVisualStyleBackColor = true;
-            this.bt_GetWie34.Click += new System.EventHandler(this.bt_GetWie634_Click);
+            this.bt_GetWie34.Click += new System.EventHandler(this.bt_GetWie34_Click);
             // 
             // bt_SetWie34
             // 

@@ -525,7 +525,7 @@ namespace R2000Demo
             int readsize = 0;
             if (1 == ReaderParams.CommIntSelectFlag)
             {
-                readsize = (int)RFIDReader.comm.Read(tempch, 0, 1);
+                readsize = RFIDReader.comm.Read(tempch, 0, 1);
             }
             else
             {
@@ -580,7 +580,7 @@ namespace R2000Demo
                         // Only one length byte is read, so a frame can be at most 255 bytes. If
                         // the length is below 8, the subtraction gives a negative bound and the
                         // payload branch is skipped.
-                        g_RevDataLen += (UInt16)ch;
+                        g_RevDataLen += ch;
                         u8HeadCnt++;
                         break;
                     case 4:     //命令
@@ -730,7 +730,6 @@ namespace R2000Demo
         {
             UInt16 u16Length = 0;
             Byte[] u8SendData = new Byte[20];      //发送的缓冲区
-            Byte[] g_Revbuf = new Byte[500];        //接收数据缓冲区
             Int32 nRet;
 
             if (rB_NetUsrModule.Checked)
@@ -754,10 +753,6 @@ namespace R2000Demo
                 }
                 else //否则读数据到结构体中去
                 {
-                    // The local buffer is replaced by the field that the parser filled, so the
-                    // checks below read the actual reply.
-                    g_Revbuf = this.g_Revbuf;
-
                     if ((0xAA != g_Revbuf[0]) || (0x00 != g_Revbuf[2])
                         || (0x59 != g_Revbuf[4]) || (0x0F != g_Revbuf[5])
                         || (0x01 != g_Revbuf[6]))
@@ -780,12 +775,12 @@ namespace R2000Demo
             {
                 // Each CH912x channel uses its own parameter code for reads and writes. Index 1 of
                 // cB_CH912xChNum picks the second channel's code.
-                Byte EPC_BAUD = 0x71;
+                Byte cmd = 0x71;
                 if (1 == cB_CH912xChNum.SelectedIndex)
-                    EPC_BAUD = 0x94;
+                    cmd = 0x94;
 
                 Byte[] r_data = new Byte[100];
-                nRet = mReader.SetCh912xPara(EPC_BAUD, null, 0, ref r_data);   //波特率 配置参数
+                nRet = mReader.SetCh912xPara(cmd, null, 0, ref r_data);   //波特率 配置参数
                 if (1 == nRet)     //正常 
                 {
                     UInt32 Baud;
@@ -821,7 +816,6 @@ namespace R2000Demo
         {
             UInt16 u16Length = 0;
             Byte[] u8SendData = new Byte[20];      //发送的缓冲区
-            Byte[] g_Revbuf = new Byte[500];        //接收数据缓冲区
             UInt32 Baud;
             Int32 nRet;
 
@@ -857,8 +851,6 @@ namespace R2000Demo
                 }
                 else //否则读数据到结构体中去
                 {
-                    g_Revbuf = this.g_Revbuf;
-
                     // A good set reply echoes sub-command 0x0C plus one, which is 0x0D, with 0x01
                     // as the status byte.
                     if ((0xAA != g_Revbuf[0]) || (0x00 != g_Revbuf[2])
@@ -876,9 +868,9 @@ namespace R2000Demo
             }
             else   //WCH 912x  
             {
-                Byte EPC_BAUD = 0x21;
+                Byte cmd = 0x21;
                 if (1 == cB_CH912xChNum.SelectedIndex)
-                    EPC_BAUD = 0x44;
+                    cmd = 0x44;
                 Byte[] w_data;
                 Byte[] r_data;
 
@@ -899,7 +891,7 @@ namespace R2000Demo
                 w_data[u16Length++] = (Byte)(Baud >> 16);
                 w_data[u16Length++] = (Byte)(Baud >> 24);
                 u16Length = 0;
-                nRet = mReader.SetCh912xPara(EPC_BAUD, w_data, w_data.Length, ref r_data);   //波特率 配置参数
+                nRet = mReader.SetCh912xPara(cmd, w_data, w_data.Length, ref r_data);   //波特率 配置参数
                 if (1 == nRet)     //正常 
                 {
                     ReaderParams.InformationShow(1);
@@ -941,7 +933,6 @@ namespace R2000Demo
         {
             UInt16 u16Length = 0;
             Byte[] u8SendData = new Byte[20];      //发送的缓冲区
-            Byte[] g_Revbuf = new Byte[500];        //接收数据缓冲区
             Int32 nRet;
             if (rB_NetUsrModule.Checked)
             {
@@ -961,8 +952,6 @@ namespace R2000Demo
                 }
                 else //否则读数据到结构体中去
                 {
-                    g_Revbuf = this.g_Revbuf;
-
                     if ((0xAA != g_Revbuf[0]) || (0x00 != g_Revbuf[2])
                         || (0x59 != g_Revbuf[4]) || (0x03 != g_Revbuf[5])
                         || (0x01 != g_Revbuf[6]))
@@ -999,12 +988,12 @@ namespace R2000Demo
             }
             else   //WCH 912x  
             {
-                Byte EPC_mode = 0x60;
+                Byte cmd = 0x60;
                 if (1 == cB_CH912xChNum.SelectedIndex)
-                    EPC_mode = 0x90;
+                    cmd = 0x90;
                 Byte[] r_data;
                 r_data = new Byte[100];
-                nRet = mReader.SetCh912xPara(EPC_mode, null, 0, ref r_data);   //工作模式
+                nRet = mReader.SetCh912xPara(cmd, null, 0, ref r_data);   //工作模式
                 if (1 == nRet)     //正常 
                 {
                     // The mode byte is used directly as the combo index, so a value outside the
@@ -1016,10 +1005,10 @@ namespace R2000Demo
                     // far already updated.
                     System.Threading.Thread.Sleep(200);
 
-                    EPC_mode = 0x64;
+                    cmd = 0x64;
                     if (1 == cB_CH912xChNum.SelectedIndex) //通道2
-                        EPC_mode = 0x91;
-                    nRet = mReader.SetCh912xPara(EPC_mode, null, 0, ref r_data);
+                        cmd = 0x91;
+                    nRet = mReader.SetCh912xPara(cmd, null, 0, ref r_data);
                     if (1 == nRet)     //正常 
                     {
                         // The CH912x returns ports little-endian: for example, 0x90 0x1F gives
@@ -1039,10 +1028,10 @@ namespace R2000Demo
 
                     System.Threading.Thread.Sleep(200);
 
-                    EPC_mode = 0x65;
+                    cmd = 0x65;
                     if (1 == cB_CH912xChNum.SelectedIndex) //通道2
-                        EPC_mode = 0x92;
-                    nRet = mReader.SetCh912xPara(EPC_mode, null, 0, ref r_data);   //目标IP
+                        cmd = 0x92;
+                    nRet = mReader.SetCh912xPara(cmd, null, 0, ref r_data);   //目标IP
                     if (1 == nRet)     //正常 
                     {
                         tB_NetReip.Text = r_data[0].ToString() + "." + r_data[1].ToString() + "." + r_data[2].ToString() + "." + r_data[3].ToString();
@@ -1060,10 +1049,10 @@ namespace R2000Demo
 
                     System.Threading.Thread.Sleep(200);
 
-                    EPC_mode = 0x66;
+                    cmd = 0x66;
                     if (1 == cB_CH912xChNum.SelectedIndex) //通道2
-                        EPC_mode = 0x93;
-                    nRet = mReader.SetCh912xPara(EPC_mode, null, 0, ref r_data);   //目标端口
+                        cmd = 0x93;
+                    nRet = mReader.SetCh912xPara(cmd, null, 0, ref r_data);   //目标端口
                     if (1 == nRet)     //正常 
                     {
                         tB_NetRemPort.Text = ((r_data[1] * 256) + r_data[0]).ToString();

@@ -15,12 +15,11 @@ namespace R2000Demo
             UInt16 len = 0;
             byte[] sandbuf = new byte[20];
             byte[] nBuf = new byte[500];
-            int ret;
+            int port;
             string[] sl;
-            int revcb;
+            int ret;
             byte[] Workingmode;
-            byte[] nWIFIPara;
-            byte[] WorkingState;
+            byte[] r_data;
             byte[] Sip;
             byte[] RIpPort; //申明端口号
             char[] charSeparators = new char[] { '.' };
@@ -59,11 +58,11 @@ namespace R2000Demo
                     sandbuf[len++] = 0;
                     // int.Parse throws FormatException on non-numeric text, and the byte casts
                     // below keep only the low 16 bits.
-                    ret = int.Parse(tB_NetLocPort.Text);
+                    port = int.Parse(tB_NetLocPort.Text);
                     // The USR frame puts the port high byte first. For example, 8080 (0x1F90) is
                     // sent as 0x1F, 0x90.
-                    sandbuf[len++] = (byte)(ret >> 8);
-                    sandbuf[len++] = (byte)((ret >> 0));
+                    sandbuf[len++] = (byte)(port >> 8);
+                    sandbuf[len++] = (byte)((port >> 0));
                 }
                 else
                 {
@@ -74,14 +73,14 @@ namespace R2000Demo
                     sandbuf[len++] = (byte)(int.Parse(sl[1]));
                     sandbuf[len++] = (byte)(int.Parse(sl[2]));
                     sandbuf[len++] = (byte)(int.Parse(sl[3]));
-                    ret = int.Parse(tB_NetRemPort.Text);
-                    sandbuf[len++] = (byte)(ret >> 8);
-                    sandbuf[len++] = (byte)((ret >> 0));
+                    port = int.Parse(tB_NetRemPort.Text);
+                    sandbuf[len++] = (byte)(port >> 8);
+                    sandbuf[len++] = (byte)((port >> 0));
                 }
-                // 0x58 is the command code. SendFrameAndWaitReply returns 0 when no reply arrives within the 1500
-                // timeout, and the reply is read from g_Revbuf.
-                revcb = SendFrameAndWaitReply(1500, sandbuf, 0x58, len);
-                if (revcb == 0)
+                // 0x58 is the command code. SendFrameAndWaitReply returns 0 when no reply arrives
+                // within the 1500 timeout, and the reply is read from g_Revbuf.
+                ret = SendFrameAndWaitReply(1500, sandbuf, 0x58, len);
+                if (ret == 0)
                 {
                     if (0 == ReaderParams.LanguageFlag)
                     {
@@ -117,19 +116,18 @@ namespace R2000Demo
                 {
                     cmd = 0x40;
                 }
-                nWIFIPara = new byte[1];
-                Workingmode = nWIFIPara;
-                WorkingState = new byte[100];
+                Workingmode = new byte[1];
+                r_data = new byte[100];
                 len = 0;
                 // The mode is written first so that the address and port writes that follow belong
                 // to it.
                 Workingmode[len++] = (byte)(cB_NetMode.SelectedIndex);
-                revcb = mReader.SetCh912xPara(cmd, Workingmode, Workingmode.Length, ref WorkingState);
+                ret = mReader.SetCh912xPara(cmd, Workingmode, Workingmode.Length, ref r_data);
                 // SetCh912xPara returns 1 on success and 0 on timeout. Any other value is shown as
                 // a failure, and the remaining writes are skipped.
-                if (revcb != 1)
+                if (ret != 1)
                 {
-                    if (0 == revcb)
+                    if (0 == ret)
                         ReaderParams.InformationTimeout();
                     else
                         ReaderParams.InformationShow(0);
@@ -147,18 +145,17 @@ namespace R2000Demo
                     {
                         cmd = 0x41;
                     }
-                    nWIFIPara = new byte[2];
-                    Sip = nWIFIPara;
-                    ret = int.Parse(tB_NetLocPort.Text);
+                    Sip = new byte[2];
+                    port = int.Parse(tB_NetLocPort.Text);
                     len = 0;
                     // The CH912x port goes low byte first, the reverse of the USR frame. For
                     // example, 8080 is sent as 0x90, 0x1F.
-                    Sip[len++] = (byte)(ret >> 0);
-                    Sip[len++] = (byte)(ret >> 8);
-                    revcb = mReader.SetCh912xPara(cmd, Sip, Sip.Length, ref WorkingState);
-                    if (revcb != 1)
+                    Sip[len++] = (byte)(port >> 0);
+                    Sip[len++] = (byte)(port >> 8);
+                    ret = mReader.SetCh912xPara(cmd, Sip, Sip.Length, ref r_data);
+                    if (ret != 1)
                     {
-                        if (0 == revcb)
+                        if (0 == ret)
                             ReaderParams.InformationTimeout();
                         else
                             ReaderParams.InformationShow(0);
@@ -173,18 +170,17 @@ namespace R2000Demo
                     {
                         cmd = 0x42;
                     }
-                    nWIFIPara = new byte[4];
-                    Sip = nWIFIPara;
+                    Sip = new byte[4];
                     sl = tB_NetReip.Text.Split(charSeparators);
                     len = 0;
                     Sip[len++] = (byte)(int.Parse(sl[0]));
                     Sip[len++] = (byte)(int.Parse(sl[1]));
                     Sip[len++] = (byte)(int.Parse(sl[2]));
                     Sip[len++] = (byte)(int.Parse(sl[3]));
-                    revcb = mReader.SetCh912xPara(cmd, Sip, Sip.Length, ref WorkingState);
-                    if (revcb != 1)
+                    ret = mReader.SetCh912xPara(cmd, Sip, Sip.Length, ref r_data);
+                    if (ret != 1)
                     {
-                        if (0 == revcb)
+                        if (0 == ret)
                             ReaderParams.InformationTimeout();
                         else
                             ReaderParams.InformationShow(0);
@@ -197,16 +193,15 @@ namespace R2000Demo
                     {
                         cmd = 0x43;
                     }
-                    nWIFIPara = new byte[2];
-                    RIpPort = nWIFIPara;
-                    ret = int.Parse(tB_NetRemPort.Text);
+                    RIpPort = new byte[2];
+                    port = int.Parse(tB_NetRemPort.Text);
                     len = 0;
-                    RIpPort[len++] = (byte)(ret >> 0);
-                    RIpPort[len++] = (byte)(ret >> 8);
-                    revcb = mReader.SetCh912xPara(cmd, RIpPort, RIpPort.Length, ref WorkingState);
-                    if (revcb != 1)
+                    RIpPort[len++] = (byte)(port >> 0);
+                    RIpPort[len++] = (byte)(port >> 8);
+                    ret = mReader.SetCh912xPara(cmd, RIpPort, RIpPort.Length, ref r_data);
+                    if (ret != 1)
                     {
-                        if (0 == revcb)
+                        if (0 == ret)
                             ReaderParams.InformationTimeout();
                         else
                             ReaderParams.InformationShow(0);
@@ -332,7 +327,6 @@ namespace R2000Demo
             string[] sl;
             int ret;
             byte cmd;
-            byte[] nWIFIPara;
             byte[] IpAddr;
             byte[] NetMask;
             byte[] Getway;
@@ -435,8 +429,7 @@ namespace R2000Demo
                     System.Threading.Thread.Sleep(200);
 
                     cmd = 0x11;
-                    nWIFIPara = new byte[4];
-                    IpAddr = nWIFIPara;
+                    IpAddr = new byte[4];
                     sl = tB_Netip.Text.Split(charSeparators);
                     len = 0;
                     IpAddr[len++] = (byte)(int.Parse(sl[0]));
@@ -455,8 +448,7 @@ namespace R2000Demo
                     System.Threading.Thread.Sleep(200);
 
                     cmd = 0x12;
-                    nWIFIPara = new byte[4];
-                    NetMask = nWIFIPara;
+                    NetMask = new byte[4];
                     sl = tB_NetSub.Text.Split(charSeparators);
                     len = 0;
                     NetMask[len++] = (byte)(int.Parse(sl[0]));
@@ -475,8 +467,7 @@ namespace R2000Demo
                     System.Threading.Thread.Sleep(200);
 
                     cmd = 0x13;
-                    nWIFIPara = new byte[4];
-                    Getway = nWIFIPara;
+                    Getway = new byte[4];
                     sl = tB_NetGetway.Text.Split(charSeparators);
                     len = 0;
                     Getway[len++] = (byte)(int.Parse(sl[0]));
@@ -498,9 +489,8 @@ namespace R2000Demo
                 {
                     // Automatic addressing writes 1 with command 0x33 and sends no addresses.
                     cmd = 0x33;
-                    nWIFIPara = new byte[1];
-                    nWIFIPara[0] = 1;
-                    nDHCP = nWIFIPara;
+                    nDHCP = new byte[1];
+                    nDHCP[0] = 1;
                     nBuf = new byte[100];
                     ret = mReader.SetCh912xPara(cmd, nDHCP, nDHCP.Length, ref nBuf);
                     if (ret != 1)

@@ -30,7 +30,7 @@ namespace R2000Demo
             {
                 data_in[i++] = AP_SSID[j];
             }
-            for (j = tB_APSSID.TextLength; j < (byte)(64); j++)
+            for (j = tB_APSSID.TextLength; j < 64; j++)
             {
                 data_in[i++] = 0x00;
             }
@@ -52,7 +52,7 @@ namespace R2000Demo
             // Every reply is checked the same way: byte 0 is 0xaa, byte 4 echoes the command plus
             // one (0x5a gives 0x5B), byte 5 echoes the sub-command plus one (0x08 gives 0x09), and
             // byte 6 must be 1 for success.
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0X5B) || data_out[5] != 0x09
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0X5B || data_out[5] != 0x09
                     || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -72,7 +72,7 @@ namespace R2000Demo
             {
                 data_in[i++] = AP_key[j];
             }
-            for (j = tB_APkey.TextLength; j < (byte)(64); j++)
+            for (j = tB_APkey.TextLength; j < 64; j++)
             {
                 data_in[i++] = 0x00;
             }
@@ -88,7 +88,7 @@ namespace R2000Demo
             }
             data_out = g_Revbuf;
 
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0X5B) || data_out[5] != 0x0d
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0X5B || data_out[5] != 0x0d
                     || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -124,7 +124,7 @@ namespace R2000Demo
             }
             data_out = g_Revbuf;
 
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0X5B) || data_out[5] != 0x11
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0X5B || data_out[5] != 0x11
                     || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -175,7 +175,7 @@ namespace R2000Demo
             }
             data_out = g_Revbuf;
 
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0X5B) || data_out[5] != 0x01
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0X5B || data_out[5] != 0x01
                     || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -222,7 +222,7 @@ namespace R2000Demo
             }
             data_out = g_Revbuf;
 
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0X5B) || data_out[5] != 0x05
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0X5B || data_out[5] != 0x05
                     || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -252,7 +252,7 @@ namespace R2000Demo
             }
             data_out = g_Revbuf;
 
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0X5B) || data_out[5] != 0x17
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0X5B || data_out[5] != 0x17
                    || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -284,7 +284,7 @@ namespace R2000Demo
             data_out = g_Revbuf;
 
             // 验证
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0X5B) || data_out[5] != 0x1b
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0X5B || data_out[5] != 0x1b
                    || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -313,7 +313,7 @@ namespace R2000Demo
             }
             data_out = g_Revbuf;
 
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0X5B) || data_out[5] != 0x1f
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0X5B || data_out[5] != 0x1f
                    || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -343,7 +343,7 @@ namespace R2000Demo
             {
                 data_in[i++] = staSsid[j];
             }
-            for (j = tB_STASSID.TextLength; j < (byte)(64); j++)
+            for (j = tB_STASSID.TextLength; j < 64; j++)
             {
                 data_in[i++] = 0x00;
             }
@@ -358,7 +358,7 @@ namespace R2000Demo
             }
             data_out = g_Revbuf;
 
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0X5B) || data_out[5] != 0x15
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0X5B || data_out[5] != 0x15
                     || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -374,7 +374,7 @@ namespace R2000Demo
             {
                 data_in[i++] = staSKEY[j];
             }
-            for (j = tB_STAKey.TextLength; j < (byte)(64); j++)
+            for (j = tB_STAKey.TextLength; j < 64; j++)
             {
                 data_in[i++] = 0x00;
             }
@@ -390,7 +390,7 @@ namespace R2000Demo
             }
             data_out = g_Revbuf;
 
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0X5B) || data_out[5] != 0x19
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0X5B || data_out[5] != 0x19
                     || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -433,7 +433,7 @@ namespace R2000Demo
             }
             data_out = g_Revbuf;
 
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0X5B) || data_out[5] != 0x1d
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0X5B || data_out[5] != 0x1d
                     || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -461,7 +461,7 @@ namespace R2000Demo
             }
             data_out = g_Revbuf;
 
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0X5B) || data_out[5] != 0x21
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0X5B || data_out[5] != 0x21
                    || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -511,7 +511,7 @@ namespace R2000Demo
 
             // This check leaves out reply byte 2 and byte 5. The CAN handlers below do check byte
             // 2.
-            if (data_out[0] != 0xaa || data_out[4] != (byte)(0x7b)
+            if (data_out[0] != 0xaa || data_out[4] != 0x7b
                     || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -541,7 +541,7 @@ namespace R2000Demo
             }
             data_out = g_Revbuf;
 
-            if (data_out[0] != 0xaa || data_out[4] != (byte)(0x7b)
+            if (data_out[0] != 0xaa || data_out[4] != 0x7b
                     || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -589,7 +589,7 @@ namespace R2000Demo
             }
             data_out = g_Revbuf;
 
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0x7b)
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0x7b
                     || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);
@@ -617,7 +617,7 @@ namespace R2000Demo
             }
             data_out = g_Revbuf;
 
-            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != (byte)(0x7b)
+            if (data_out[0] != 0xaa || data_out[2] != 0x00 || data_out[4] != 0x7b
                     || data_out[6] != 1)
             {
                 ReaderParams.InformationShow(0);

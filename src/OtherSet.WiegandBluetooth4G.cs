@@ -110,10 +110,10 @@ namespace R2000Demo
         /// </summary>
         private void bt_SetBlueName_Click(object sender, EventArgs e)
         {
-            byte power = 0x00;
+            byte mode = 0x00;
            
             byte[] str_bytes = System.Text.Encoding.ASCII.GetBytes(tB_BlueName.Text);
-            int res = mReader.SetBluetoothName(power, str_bytes);
+            int res = mReader.SetBluetoothName(mode, str_bytes);
             // Return 1 means success, 0 means timeout, and anything else is shown as failure.
             // Every mReader call in this form uses this convention.
             if (res != 1)
@@ -130,12 +130,12 @@ namespace R2000Demo
 
         private void bt_GetBlueName_Click(object sender, EventArgs e)
         {
-            byte Power = 0x00;
+            byte Mode = 0x00;
             string BlueName = "";
             // The box is cleared first, so a failed read leaves it empty instead of showing the
             // previous value.
             tB_BlueName.Text = "";
-            int res = mReader.GetBluetoothName(Power, ref BlueName);
+            int res = mReader.GetBluetoothName(Mode, ref BlueName);
             if (res != 1)
             {
                 if (res == 0)
@@ -400,7 +400,7 @@ namespace R2000Demo
         /// Reads the Wiegand-34 codes with subcommand 0x0E. The reply carries them in bytes 7 to
         /// 10.
         /// </summary>
-        private void bt_GetWie634_Click(object sender, EventArgs e)
+        private void bt_GetWie34_Click(object sender, EventArgs e)
         {
             UInt16 index = 0;
             byte[] frame_buff = new byte[20];
@@ -624,7 +624,7 @@ namespace R2000Demo
         //用于设置《4G扩展板的工作模式》
         private void bt_Set4Gmode_Click(object sender, EventArgs e)
         {
-            byte host_status = 0x00;
+            byte work_mode = 0x00;
             // Without a selection nothing is sent, and the attempt is reported as failure.
             if (cB_4GWorkMode.SelectedIndex == -1)
             {
@@ -633,8 +633,8 @@ namespace R2000Demo
             }
             // The list position is the mode value sent to the module, so the item order must match
             // the module's mode numbering.
-            host_status = (byte)(cB_4GWorkMode.SelectedIndex);
-            int res = mReader.Set4GWorkMode(host_status);
+            work_mode = (byte)(cB_4GWorkMode.SelectedIndex);
+            int res = mReader.Set4GWorkMode(work_mode);
             if (res != 1)
             {
                 if (res == 0)
@@ -654,8 +654,8 @@ namespace R2000Demo
         //用于获取《4G扩展板的工作模式》
         private void bt_Get4Gmode_Click(object sender, EventArgs e)
         {
-            byte work_status = 0;
-            int res = mReader.Get4GWorkMode(ref work_status);
+            byte work_mode = 0;
+            int res = mReader.Get4GWorkMode(ref work_mode);
             if (res != 1)
             {
                 if (res == 0)
@@ -668,7 +668,7 @@ namespace R2000Demo
             {
                 // The returned mode is used directly as a list index. A mode beyond the item count
                 // throws.
-                cB_4GWorkMode.SelectedIndex = (int)work_status;
+                cB_4GWorkMode.SelectedIndex = work_mode;
                 ReaderParams.InformationShow(1);
             }
         }
