@@ -221,12 +221,12 @@ namespace R2000Demo
         {
             // The file is re-read on every click, so edits made between devices take effect
             // without selecting the file again.
-            string[] lines = File.ReadAllLines(@fPathName);        //获取已导入的配置命令
+            string[] lines = File.ReadAllLines(fPathName);        //获取已导入的配置命令
             int ret = -1;
             for (int i = 0; i < lines.Length; i++)
             {
-                Textadd(lines[i].ToString());
-                string str = lines[i].ToString();
+                Textadd(lines[i]);
+                string str = lines[i];
                 if (str.Trim().Length == 0)
                     continue;                                    //空行跳过
                 byte cmd = ParseCMD(str);                        //解析命令
@@ -258,24 +258,24 @@ namespace R2000Demo
         private int ProcessTxPower(string value)
         {
             int ret = -1;
-            ushort port0Power;
-            ushort port1Power;
+            ushort rdPower;
+            ushort wrPower;
             try
             {
-                // The expected format is "p0,p1" in whole units. Each value is scaled by 100 for
+                // The expected format is "rd,wr" in whole units. Each value is scaled by 100 for
                 // the reader, so 30 becomes 3000. A missing comma makes IndexOf return -1, and the
                 // Substring throw is reported as a format error.
-                port0Power = UInt16.Parse(value.Substring(0, value.IndexOf(",")));
-                port1Power = UInt16.Parse(value.Substring(value.IndexOf(",") + 1));
+                rdPower = UInt16.Parse(value.Substring(0, value.IndexOf(",")));
+                wrPower = UInt16.Parse(value.Substring(value.IndexOf(",") + 1));
             }
             catch
             {
                 Textadd("发射功率设置===>>  格式有误", System.Drawing.Color.Red);
                 return ret;
             }
-            // port*100 is truncated to ushort. Any value above 655 wraps, and the readback check
+            // power*100 is truncated to ushort. Any value above 655 wraps, and the readback check
             // would then fail.
-            int result = mReader.SetTxPower(0, (ushort)(port0Power * 100), (ushort)(port1Power * 100), 1);
+            int result = mReader.SetTxPower(0, (ushort)(rdPower * 100), (ushort)(wrPower * 100), 1);
             if (result != 1)
             {
                 Textadd("发射功率设置===>>  设置失败", System.Drawing.Color.Red);
@@ -286,14 +286,14 @@ namespace R2000Demo
                 Textadd("发射功率设置===>>  设置成功", System.Drawing.Color.Green);
             }
             // The buffers are sized for up to 100 entries. Only the first entry of each is
-            // compared, and portCnt is ignored.
-            ushort[] port0 = new ushort[100];
-            ushort[] port1 = new ushort[100];
-            byte portCnt = 0;
-            mReader.GetTxPower(ref portCnt, ref port0, ref port1);
+            // compared, and antNum is ignored.
+            ushort[] rdPowers = new ushort[100];
+            ushort[] wrPowers = new ushort[100];
+            byte antNum = 0;
+            mReader.GetTxPower(ref antNum, ref rdPowers, ref wrPowers);
             // The comparison is made against the unscaled input times 100. This matches the units
             // sent in SetTxPower.
-            if (port0[0] == port0Power * 100 && port1[0] == port1Power * 100)
+            if (rdPowers[0] == rdPower * 100 && wrPowers[0] == wrPower * 100)
             {
                 Textadd("发射功率设置===>>  读取校验成功", System.Drawing.Color.Green);
             }
@@ -380,7 +380,7 @@ namespace R2000Demo
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        private int ProcessSetReq(string value)
+        private int ProcessSetReg(string value)
         {
             int ret = -1;
             uint addr;
@@ -561,24 +561,24 @@ namespace R2000Demo
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        private int ProcessSetMulWaitTime(string value)
+        private int ProcessSetDutyCycle(string value)
         {
             int ret = -1;
-            ushort time;
-            ushort outTime;
+            ushort workTime;
+            ushort idleTime;
             try
             {
-                // The value is "time,outTime" in decimal ushort. Both are compared exactly after
-                // readback.
-                time = ushort.Parse(value.Substring(0, value.IndexOf(",")));
-                outTime = ushort.Parse(value.Substring(value.IndexOf(",") + 1));
+                // The value is "workTime,idleTime" in decimal ushort. Both are compared exactly
+                // after readback.
+                workTime = ushort.Parse(value.Substring(0, value.IndexOf(",")));
+                idleTime = ushort.Parse(value.Substring(value.IndexOf(",") + 1));
             }
             catch
             {
                 Textadd("占空比设置===>>  格式有误", System.Drawing.Color.Red);
                 return ret;
             }
-            int result = mReader.SetSinglePortDutyCycle(time, outTime, 1);
+            int result = mReader.SetSinglePortDutyCycle(workTime, idleTime, 1);
             if (result != 1)
             {
                 Textadd("占空比设置===>>  设置失败", System.Drawing.Color.Red);
@@ -590,7 +590,7 @@ namespace R2000Demo
                 ushort t = 0;
                 ushort ot = 0;
                 mReader.GetSinglePortDutyCycle(ref t, ref ot);
-                if (t == time && ot == outTime)
+                if (t == workTime && ot == idleTime)
                 {
                     Textadd("占空比设置===>>  读取校验成功", System.Drawing.Color.Green);
                 }
@@ -1011,7 +1011,7 @@ namespace R2000Demo
                             return ret;
                         break;
                     case 0x18:
-                        ret = ProcessSetReq(str);
+                        ret = ProcessSetReg(str);
                         if (ret != 1)
                             return ret;
                         break;
@@ -1031,7 +1031,7 @@ namespace R2000Demo
                             return ret;
                         break;
                     case 0x3C:
-                        ret = ProcessSetMulWaitTime(str);
+                        ret = ProcessSetDutyCycle(str);
                         if (ret != 1)
                             return ret;
                         break;
