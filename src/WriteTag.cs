@@ -399,7 +399,7 @@ namespace R2000Demo
                 return;
             }
             //根据界面参数组织写卡数据
-            ConvertToBytes(textBox4.Text, g_nowepcID, epcLength, epcID, (UInt16)pc);
+            ConvertToBytes(textBox4.Text, g_nowepcID, epcLength, epcID, pc);
             //写卡数据
             if (1 == writeEPC(epcID, (UInt16)(epcLength / 4 + 1)))
             {
@@ -476,12 +476,12 @@ namespace R2000Demo
         /// <summary>
         /// 按界面设置和ID数据，组织EPC数据
         /// </summary>
-        /// <param name="s1"></param>
+        /// <param name="prefix"></param>
         /// <param name="value"></param>
         /// <param name="len"></param>
         /// <param name="epcID"></param>
         /// <param name="oldPC"></param>
-        private void ConvertToBytes(string s1, UInt32 value, UInt16 len, byte[] epcID, UInt32 oldPC)
+        private void ConvertToBytes(string prefix, UInt32 value, UInt16 len, byte[] epcID, UInt32 oldPC)
         {
             Byte[] sb = new Byte[100];
             UInt16 wordPC = 0;
@@ -492,12 +492,12 @@ namespace R2000Demo
             // The prefix is counted in hex digits (nibbles), as is len, so dataLength is the
             // number of digits left for the counter. For example, prefix "E20520" with length 24
             // leaves 18 digits.
-            head = s1.Length;                //头的长度
+            head = prefix.Length;                //头的长度
             dataLength = len - head;        //变化的数据段的长度
 
             // Each ASCII hex character is turned into its 0–15 nibble value in place. The nibbles
             // are packed two per byte further down.
-            sb = System.Text.Encoding.ASCII.GetBytes(s1);
+            sb = System.Text.Encoding.ASCII.GetBytes(prefix);
             for (i = 0; i < head; i++)
             {
                 if (sb[i] >= 'A' && sb[i] <= 'F')
@@ -692,26 +692,26 @@ namespace R2000Demo
         /// <param name="epclen"></param>
         private int writeEPC(Byte[] epcID, UInt16 epclen)
         {
-            // Only the mask fields and epcID carry real content here. The access password, memory
-            // bank, pointer, count and data buffer are all passed as zero.
+            // Only the memory bank, pointer, count and epcID carry real content here. The access
+            // password and the mask fields are all passed as zero.
             UInt32 accesspwd = 0;
-            Byte membank = 0;
             Byte maskMem = 0;
+            Byte membank = 0;
             Byte errorcode = 0x00;
-            UInt16 wordpointer = 0;
-            UInt16 wordcnt = 0;
             UInt16 maskAddr = 0;
             UInt16 maskLen = 0;
-            Byte[] thedata = new Byte[500];
+            UInt16 wordpointer = 0;
+            UInt16 wordcnt = 0;
+            Byte[] maskData = new Byte[500];
 
-            maskMem = 1;
-            // The mask starts at word 1, after the CRC word. It covers epclen words, which include
+            membank = 1;
+            // The write starts at word 1, after the CRC word. It covers epclen words, which include
             // the PC.
-            maskAddr = 1;
-            maskLen = epclen;
+            wordpointer = 1;
+            wordcnt = epclen;
 
-            int ret = mReader.WriteMemoryData(accesspwd, membank, wordpointer,
-                                                    wordcnt, thedata, maskMem, maskAddr, maskLen,
+            int ret = mReader.WriteMemoryData(accesspwd, maskMem, maskAddr,
+                                                    maskLen, maskData, membank, wordpointer, wordcnt,
                                                     epcID, ref errorcode);
             if (ret != 1)
             {
@@ -724,15 +724,15 @@ namespace R2000Demo
         #region 发送盘存命令，读取PC和EPC信息
         private int inventoryOnce(ref ushort pc, byte[] epc)
         {
-            byte[] epcData = new byte[2000];
+            byte[] tidUsrRfu = new byte[2000];
             float rssi = 0;
-            Byte Qvalue = 0;
-            UInt32 Session = 0;
-            UInt16 cnt = 0;
+            Byte antID = 0;
+            UInt32 freq = 0;
+            UInt16 otherbytes = 0;
 
             // The EPC and PC come back through the caller's pc and epc. The rest of the inventory
             // output is thrown away.
-            int ret = mReader.SingleInventory(100, ref pc, ref epc, ref cnt, ref epcData, ref rssi, ref Qvalue, ref Session, 0);
+            int ret = mReader.SingleInventory(100, ref pc, ref epc, ref otherbytes, ref tidUsrRfu, ref rssi, ref antID, ref freq, 0);
 
             if (ret != 1)
             {
@@ -746,7 +746,7 @@ namespace R2000Demo
         #region 蜂鸣
         private int BlinkLEDAndBeep(byte led, byte beep)
         {
-            byte errorcode = 0x00;
+            byte saveflag = 0x00;
             UInt16 gpio = 0;
             UInt16 gpiovalue = 0;
 
@@ -757,7 +757,7 @@ namespace R2000Demo
                 gpiovalue += 1;
             if (beep == 1)
                 gpiovalue += 2;
-            int ret = mReader.SetGPIOValue(gpio, gpiovalue, errorcode);
+            int ret = mReader.SetGPIOValue(gpio, gpiovalue, saveflag);
             if (ret != 1)
                 return 0;
 
@@ -766,7 +766,7 @@ namespace R2000Demo
             Thread.Sleep(100);
             gpiovalue = 0;
             //写gpio值
-            ret = mReader.SetGPIOValue(gpio, gpiovalue, errorcode);
+            ret = mReader.SetGPIOValue(gpio, gpiovalue, saveflag);
             if (ret != 1)
                 return 0;
             return 1;
@@ -788,7 +788,7 @@ namespace R2000Demo
             }
             // Codes 3, 22, 24 and 8 are Ctrl+C, Ctrl+V, Ctrl+X and Backspace. They are let through
             // so copy and paste still work.
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b' || e.KeyChar == '\x0003' || e.KeyChar == '\x0016' || e.KeyChar == '\x0018' || e.KeyChar == 8 || e.KeyChar == 3 || e.KeyChar == 22 || e.KeyChar == 24 || (e.KeyChar >= 'A' && e.KeyChar <= 'F'))
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b' || e.KeyChar == '\x0003' || e.KeyChar == '\x0016' || e.KeyChar == '\x0018' || (e.KeyChar >= 'A' && e.KeyChar <= 'F'))
             {
                 //正确输入输入Backspace键的响应
             }
@@ -811,7 +811,7 @@ namespace R2000Demo
 
         private void textBox5_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b' || e.KeyChar == '\x0003' || e.KeyChar == '\x0016' || e.KeyChar == '\x0018' || e.KeyChar == 8 || e.KeyChar == 3 || e.KeyChar == 22 || e.KeyChar == 24)
+            if ((e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == '\b' || e.KeyChar == '\x0003' || e.KeyChar == '\x0016' || e.KeyChar == '\x0018')
             {
 
             }
@@ -875,9 +875,7 @@ namespace R2000Demo
                     }
                     catch (Exception ex)                            //捕捉异常
                     {
-                        string a = ex.Message;
-                        a += "输入格式有误";
-                        MessageBox.Show(a, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(ex.Message + "输入格式有误", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                         return;
                     }
@@ -941,9 +939,7 @@ namespace R2000Demo
                     }
                     catch (Exception ex)                            //捕捉异常
                     {
-                        string a = ex.Message;
-                        a += "输入格式有误";
-                        MessageBox.Show(a, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(ex.Message + "输入格式有误", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                         return;
                     }
@@ -1019,9 +1015,7 @@ namespace R2000Demo
             }
             catch (Exception ex)                            //捕捉异常
             {
-                string a = ex.Message;
-                a += "输入格式有误";
-                MessageBox.Show(a, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message + "输入格式有误", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 return;
             }
@@ -1047,7 +1041,7 @@ namespace R2000Demo
             }
 
             //根据界面参数组织写卡数据
-            ConvertToBytes(textBox4.Text, g_nowepcID, epcLength, epcID, (UInt16)pc);
+            ConvertToBytes(textBox4.Text, g_nowepcID, epcLength, epcID, pc);
             //写卡数据
             if (1 == writeEPC(epcID, (UInt16)(epcLength / 4 + 1)))
             {
