@@ -118,7 +118,7 @@ namespace R2000Demo
             // The same call serves every real-time command; p_UserOption picks the operation (0
             // temperature, 1 voltage, 2 EPC init, 3 LED on, 4 LED off). Only a return of 1 counts
             // as success.
-            int iret = mReader.FM13DT160GetRealTimeInfo(p_MB, (ushort)SelectBits_StartAddress, (ushort)SelectBits_Length, SelectBytes_Data, p_UserOption, ref p_Temp);
+            int iret = mReader.FM13DT160GetRealTimeInfo(p_MB, SelectBits_StartAddress, SelectBits_Length, SelectBytes_Data, p_UserOption, ref p_Temp);
             if (iret != 1)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -143,9 +143,7 @@ namespace R2000Demo
         private void bt_GetVoltage_Click(object sender, EventArgs e)
         {
             byte p_MB = 0;
-            // p_Temp receives the voltage here as well, because this method shares the real-time
-            // call with the temperature read.
-            int p_Temp = 0;
+            int p_Voltage = 0;
             string info = "";
             ushort SelectBits_StartAddress = 0;
             ushort SelectBits_Length = 0;
@@ -195,7 +193,7 @@ namespace R2000Demo
                 SelectBits_Length = 0;
             }
 
-            int iret = mReader.FM13DT160GetRealTimeInfo(p_MB, (ushort)SelectBits_StartAddress, (ushort)SelectBits_Length, SelectBytes_Data, p_UserOption, ref p_Temp);
+            int iret = mReader.FM13DT160GetRealTimeInfo(p_MB, SelectBits_StartAddress, SelectBits_Length, SelectBytes_Data, p_UserOption, ref p_Voltage);
             if (iret != 1)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -210,7 +208,7 @@ namespace R2000Demo
                 else
                     info = "Get real-time battery voltage success, ";
                 // The voltage comes back in thousandths of a volt, so 3012 is shown as 3.012V.
-                info += (((float)p_Temp) / 1000d).ToString();
+                info += (((float)p_Voltage) / 1000d).ToString();
                 info += "V";
                 Textadd(info, System.Drawing.Color.Black, 1);
             }
@@ -223,12 +221,12 @@ namespace R2000Demo
         private void tB_SelectTagID_TextChanged(object sender, EventArgs e)
         {
             int i;
-            int switi = 0;
+            int groupLen = 0;
             string str1 = "";
             string str = "";
             string tmper;
             byte[] value = new byte[500];
-            string temp = "0123456789abcdefABCDEF";
+            string hexDigits = "0123456789abcdefABCDEF";
 
             // Setting Text below raises this event again. The second pass finds the text already
             // formatted and writes the same value, so the recursion stops there. An empty box
@@ -239,7 +237,7 @@ namespace R2000Demo
             for (i = 0; i < tB_SelectTagID.TextLength; i++)
             {
                 tmper = tB_SelectTagID.Text.Substring(i, 1);
-                if (temp.Contains(tmper))
+                if (hexDigits.Contains(tmper))
                 {
                     str += tmper;
                 }
@@ -249,14 +247,14 @@ namespace R2000Demo
             for (i = 0; i < str.Length; i++)
             {
                 tmper = str.Substring(i, 1);
-                // switi counts the characters in the current group. When it reaches 3, a dash is
-                // placed before the character and the count restarts at 1, which gives pairs split
-                // by dashes.
-                switi++;
-                if (switi >= 3)
+                // groupLen counts the characters in the current group. When it reaches 3, a dash
+                // is placed before the character and the count restarts at 1, which gives pairs
+                // split by dashes.
+                groupLen++;
+                if (groupLen >= 3)
                 {
                     str1 += "-";
-                    switi = 1;
+                    groupLen = 1;
                 }
                 str1 += tmper;
             }
@@ -319,7 +317,7 @@ namespace R2000Demo
                 SelectBits_Length = 0;
             }
 
-            int iret = mReader.FM13DT160GetRealTimeInfo(p_MB, (ushort)SelectBits_StartAddress, (ushort)SelectBits_Length, SelectBytes_Data, p_UserOption, ref p_Temp);
+            int iret = mReader.FM13DT160GetRealTimeInfo(p_MB, SelectBits_StartAddress, SelectBits_Length, SelectBytes_Data, p_UserOption, ref p_Temp);
             if (iret != 1)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -390,7 +388,7 @@ namespace R2000Demo
                 SelectBits_Length = 0;
             }
 
-            int iret = mReader.FM13DT160GetRealTimeInfo(p_MB, (ushort)SelectBits_StartAddress, (ushort)SelectBits_Length, SelectBytes_Data, p_UserOption, ref p_Temp);
+            int iret = mReader.FM13DT160GetRealTimeInfo(p_MB, SelectBits_StartAddress, SelectBits_Length, SelectBytes_Data, p_UserOption, ref p_Temp);
             if (iret != 1)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -461,7 +459,7 @@ namespace R2000Demo
                 SelectBits_Length = 0;
             }
 
-            int iret = mReader.FM13DT160GetRealTimeInfo(p_MB, (ushort)SelectBits_StartAddress, (ushort)SelectBits_Length, SelectBytes_Data, p_UserOption, ref p_Temp);
+            int iret = mReader.FM13DT160GetRealTimeInfo(p_MB, SelectBits_StartAddress, SelectBits_Length, SelectBytes_Data, p_UserOption, ref p_Temp);
             if (iret != 1)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -489,14 +487,14 @@ namespace R2000Demo
             ushort SelectBits_Array_Length = 0;
 
             byte[] SelectBytes_Data = new byte[500];
-            byte[] SelectBytes_Data1 = new byte[500];
+            byte[] SelectStr = new byte[500];
 
             byte p_UserOption = 0;
             ushort p_StartAddress = 0;
             ushort p_Len = 0;
 
             byte[] SelectBytes_Data_UInt8 = new byte[500];
-            byte[] p_Data1 = new byte[500];
+            byte[] p_WriteData = new byte[500];
 
             p_UserOption = 0;
 
@@ -509,8 +507,8 @@ namespace R2000Demo
                 ReaderParams.select_TagID = this.tB_SelectTagID.Text;
                 ReaderParams.select_mask = ReaderParams.select_TagID;
 
-                SelectBytes_Data1 = Encoding.Default.GetBytes(ReaderParams.select_mask);
-                if ((SelectBytes_Data1.Length + 1) / 3 * 8 < SelectBits_Length)
+                SelectStr = Encoding.Default.GetBytes(ReaderParams.select_mask);
+                if ((SelectStr.Length + 1) / 3 * 8 < SelectBits_Length)
                 {
                     if (0 == ReaderParams.LanguageFlag)
                         MessageBox.Show("Mask Data长度不够", "有提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -519,8 +517,8 @@ namespace R2000Demo
                     return;
                 }
 
-                ReaderParams.ByteArrayToUInt8Array(SelectBytes_Data1, SelectBytes_Data_UInt8, SelectBytes_Data1.Length);
-                for (int i = 0; i < (SelectBytes_Data1.Length + 1) / 3; i++)
+                ReaderParams.ByteArrayToUInt8Array(SelectStr, SelectBytes_Data_UInt8, SelectStr.Length);
+                for (int i = 0; i < (SelectStr.Length + 1) / 3; i++)
                 {
                     SelectBytes_Data[SelectBits_Array_Length++] = (byte)((SelectBytes_Data_UInt8[3 * i] << 4) + SelectBytes_Data_UInt8[3 * i + 1]);
 
@@ -541,9 +539,9 @@ namespace R2000Demo
             p_Len = ushort.Parse(this.tB_RWLen.Text);
 
 
-            // Option 0 reads p_Len bytes starting at p_StartAddress into p_Data. p_Data1 carries
-            // write data only and is left empty for a read.
-            int iret = mReader.FM13DT160RWMemory(p_MB, (ushort)SelectBits_StartAddress, (ushort)SelectBits_Length, SelectBytes_Data, p_UserOption, p_StartAddress, p_Len, p_Data1, ref p_Data);
+            // Option 0 reads p_Len words starting at p_StartAddress into p_Data. p_WriteData
+            // carries write data only and is left empty for a read.
+            int iret = mReader.FM13DT160RWMemory(p_MB, SelectBits_StartAddress, SelectBits_Length, SelectBytes_Data, p_UserOption, p_StartAddress, p_Len, p_WriteData, ref p_Data);
             if (iret != 1)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -667,7 +665,7 @@ namespace R2000Demo
 
             // Option 0 starts logging with these settings. If it fails, CmdStatus holds the error
             // code the reader returned, and that code is logged.
-            int iret = mReader.FM13DT160StartOrStopTlogger(p_MB, (ushort)SelectBits_StartAddress, (ushort)SelectBits_Length, SelectBytes_Data, p_UserOption, StartDelay, Interval, MinLimit, MaxLimit, Count, ref CmdStatus);
+            int iret = mReader.FM13DT160StartOrStopTlogger(p_MB, SelectBits_StartAddress, SelectBits_Length, SelectBytes_Data, p_UserOption, StartDelay, Interval, MinLimit, MaxLimit, Count, ref CmdStatus);
             if (iret != 1)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -747,7 +745,7 @@ namespace R2000Demo
 
             // Option 1 stops logging. The timing and limit values stay at zero because stopping
             // uses none of them.
-            int iret = mReader.FM13DT160StartOrStopTlogger(p_MB, (ushort)SelectBits_StartAddress, (ushort)SelectBits_Length, SelectBytes_Data, p_UserOption, StartDelay, Interval, MinLimit, MaxLimit, Count, ref CmdStatus);
+            int iret = mReader.FM13DT160StartOrStopTlogger(p_MB, SelectBits_StartAddress, SelectBits_Length, SelectBytes_Data, p_UserOption, StartDelay, Interval, MinLimit, MaxLimit, Count, ref CmdStatus);
             if (iret != 1)
             {
                 if (0 == ReaderParams.LanguageFlag)
@@ -775,16 +773,16 @@ namespace R2000Demo
             ushort SelectBits_Array_Length = 0;
 
             byte[] SelectBytes_Data = new byte[500];
-            byte[] SelectBytes_Data1 = new byte[500];
+            byte[] SelectStr = new byte[500];
 
             byte p_UserOption = 0;
             ushort p_StartAddress = 0;
             ushort p_Len = 0;
 
             byte[] SelectBytes_Data_UInt8 = new byte[500];
-            byte[] p_Data1 = new byte[500];
+            byte[] p_WriteData = new byte[500];
 
-            // In the shared memory call, option 1 writes p_Data1 and option 0 reads.
+            // In the shared memory call, option 1 writes p_WriteData and option 0 reads.
             p_UserOption = 1;
 
             if (checkBox_Choose.Checked)
@@ -796,8 +794,8 @@ namespace R2000Demo
                 ReaderParams.select_TagID = this.tB_SelectTagID.Text;
                 ReaderParams.select_mask = ReaderParams.select_TagID;
 
-                SelectBytes_Data1 = Encoding.Default.GetBytes(ReaderParams.select_mask);
-                if ((SelectBytes_Data1.Length + 1) / 3 * 8 < SelectBits_Length)
+                SelectStr = Encoding.Default.GetBytes(ReaderParams.select_mask);
+                if ((SelectStr.Length + 1) / 3 * 8 < SelectBits_Length)
                 {
                     if (0 == ReaderParams.LanguageFlag)
                         MessageBox.Show("Mask Data长度不够", "有提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -806,8 +804,8 @@ namespace R2000Demo
                     return;
                 }
 
-                ReaderParams.ByteArrayToUInt8Array(SelectBytes_Data1, SelectBytes_Data_UInt8, SelectBytes_Data1.Length);
-                for (int i = 0; i < (SelectBytes_Data1.Length + 1) / 3; i++)
+                ReaderParams.ByteArrayToUInt8Array(SelectStr, SelectBytes_Data_UInt8, SelectStr.Length);
+                for (int i = 0; i < (SelectStr.Length + 1) / 3; i++)
                 {
                     SelectBytes_Data[SelectBits_Array_Length++] = (byte)((SelectBytes_Data_UInt8[3 * i] << 4) + SelectBytes_Data_UInt8[3 * i + 1]);
 
@@ -829,11 +827,11 @@ namespace R2000Demo
 
             // The hex word is stored big-endian, so "12345678" is written as 12 34 56 78.
             uint writedata = uint.Parse(this.tB_WriteData.Text, System.Globalization.NumberStyles.HexNumber);
-            p_Data1[0] = (byte)(writedata >> 24);
-            p_Data1[1] = (byte)(writedata >> 16);
-            p_Data1[2] = (byte)(writedata >> 8);
-            p_Data1[3] = (byte)(writedata);
-            int iret = mReader.FM13DT160RWMemory(p_MB, (ushort)SelectBits_StartAddress, (ushort)SelectBits_Length, SelectBytes_Data, p_UserOption, p_StartAddress, p_Len, p_Data1, ref p_Data);
+            p_WriteData[0] = (byte)(writedata >> 24);
+            p_WriteData[1] = (byte)(writedata >> 16);
+            p_WriteData[2] = (byte)(writedata >> 8);
+            p_WriteData[3] = (byte)(writedata);
+            int iret = mReader.FM13DT160RWMemory(p_MB, SelectBits_StartAddress, SelectBits_Length, SelectBytes_Data, p_UserOption, p_StartAddress, p_Len, p_WriteData, ref p_Data);
 
             if (iret != 1)
             {
