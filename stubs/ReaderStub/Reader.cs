@@ -5,7 +5,7 @@ using R2000Demo;
 
 namespace ReaderStub
 {
-    // The stand-in's reader information and settings (issue: stand-in and settings jobs).
+    // The stand-in's reader information and settings.
     public partial class Stub
     {
         // The stand-in's own values, which no Set writes.

@@ -76,7 +76,7 @@ namespace ReaderStub
                 List<byte[]> frames;
                 lock (this) frames = Picks(Get("SelectMaskRule", 0, 0, 0, 0, 0), 0).Select(TagFrame).ToList();
                 foreach (byte[] f in frames) Send(reply, f);
-                Send(0x35, Cat(1, BigEndian(ReaderTemperature, 2)));
+                Send((byte)ReaderCommand.Enum_Command.E_GetTemperature + 1, Cat(1, BigEndian(ReaderTemperature, 2)));
                 Thread.Sleep(RoundPause);
             }
             if (run == inventoryRun) Send(reply, 0xFF);
