@@ -102,16 +102,16 @@ namespace R2000Demo
             // The address text must have four dot-separated numbers. int.Parse throws on a
             // non-number, and fewer parts throws on the index. Each part is cast to a byte, so 300
             // would be sent as 44.
-            string[] Gateway = tB_APLanip.Text.Split('.');
-            data_in[i++] = (byte)int.Parse(Gateway[0]);
-            data_in[i++] = (byte)int.Parse(Gateway[1]);
-            data_in[i++] = (byte)int.Parse(Gateway[2]);
-            data_in[i++] = (byte)int.Parse(Gateway[3]);
-            Gateway = tB_APSub.Text.Split('.');
-            data_in[i++] = (byte)int.Parse(Gateway[0]);
-            data_in[i++] = (byte)int.Parse(Gateway[1]);
-            data_in[i++] = (byte)int.Parse(Gateway[2]);
-            data_in[i++] = (byte)int.Parse(Gateway[3]);
+            string[] ipParts = tB_APLanip.Text.Split('.');
+            data_in[i++] = (byte)int.Parse(ipParts[0]);
+            data_in[i++] = (byte)int.Parse(ipParts[1]);
+            data_in[i++] = (byte)int.Parse(ipParts[2]);
+            data_in[i++] = (byte)int.Parse(ipParts[3]);
+            ipParts = tB_APSub.Text.Split('.');
+            data_in[i++] = (byte)int.Parse(ipParts[0]);
+            data_in[i++] = (byte)int.Parse(ipParts[1]);
+            data_in[i++] = (byte)int.Parse(ipParts[2]);
+            data_in[i++] = (byte)int.Parse(ipParts[3]);
 
             revstatues = SendFrameAndWaitReply(2000, data_in, 0x5a, i);
             if (revstatues == 0)
@@ -205,11 +205,11 @@ namespace R2000Demo
 
             // The remote address text is parsed even when the box is disabled for types 0 and 2,
             // so it must still hold a valid dotted address.
-            string[] Gateway = tB_WiFiRemIP.Text.Split('.');
-            data_in[i++] = (byte)int.Parse(Gateway[0]);
-            data_in[i++] = (byte)int.Parse(Gateway[1]);
-            data_in[i++] = (byte)int.Parse(Gateway[2]);
-            data_in[i++] = (byte)int.Parse(Gateway[3]);
+            string[] ipParts = tB_WiFiRemIP.Text.Split('.');
+            data_in[i++] = (byte)int.Parse(ipParts[0]);
+            data_in[i++] = (byte)int.Parse(ipParts[1]);
+            data_in[i++] = (byte)int.Parse(ipParts[2]);
+            data_in[i++] = (byte)int.Parse(ipParts[3]);
 
             revstatues = SendFrameAndWaitReply(2000, data_in, 0x5a, i);
             if (revstatues == 0)
@@ -401,21 +401,21 @@ namespace R2000Demo
             // The mode byte is the combo box index, so 0 and 1 must stay in the reader's order.
             data_in[i++] = (byte)cB_STAIPMode.SelectedIndex; //网络模式
 
-            string[] Gateway = tB_STAIP.Text.Split('.');
-            data_in[i++] = (byte)int.Parse(Gateway[0]);
-            data_in[i++] = (byte)int.Parse(Gateway[1]);
-            data_in[i++] = (byte)int.Parse(Gateway[2]);
-            data_in[i++] = (byte)int.Parse(Gateway[3]);
-            Gateway = tB_STASub.Text.Split('.');
-            data_in[i++] = (byte)int.Parse(Gateway[0]);
-            data_in[i++] = (byte)int.Parse(Gateway[1]);
-            data_in[i++] = (byte)int.Parse(Gateway[2]);
-            data_in[i++] = (byte)int.Parse(Gateway[3]);
-            Gateway = tB_STAGateway.Text.Split('.');
-            data_in[i++] = (byte)int.Parse(Gateway[0]);
-            data_in[i++] = (byte)int.Parse(Gateway[1]);
-            data_in[i++] = (byte)int.Parse(Gateway[2]);
-            data_in[i++] = (byte)int.Parse(Gateway[3]);
+            string[] ipParts = tB_STAIP.Text.Split('.');
+            data_in[i++] = (byte)int.Parse(ipParts[0]);
+            data_in[i++] = (byte)int.Parse(ipParts[1]);
+            data_in[i++] = (byte)int.Parse(ipParts[2]);
+            data_in[i++] = (byte)int.Parse(ipParts[3]);
+            ipParts = tB_STASub.Text.Split('.');
+            data_in[i++] = (byte)int.Parse(ipParts[0]);
+            data_in[i++] = (byte)int.Parse(ipParts[1]);
+            data_in[i++] = (byte)int.Parse(ipParts[2]);
+            data_in[i++] = (byte)int.Parse(ipParts[3]);
+            ipParts = tB_STAGateway.Text.Split('.');
+            data_in[i++] = (byte)int.Parse(ipParts[0]);
+            data_in[i++] = (byte)int.Parse(ipParts[1]);
+            data_in[i++] = (byte)int.Parse(ipParts[2]);
+            data_in[i++] = (byte)int.Parse(ipParts[3]);
             // Four zero bytes follow the gateway, making the frame 1 + 1 + 12 + 4 = 18 bytes.
             data_in[i++] = 0;
             data_in[i++] = 0;
